@@ -1,0 +1,11 @@
+using UnityEngine;
+
+namespace EpicPrefsEditorTools
+{
+    /// <summary>
+    /// Has no members, so adding it to a GameObject runs no callbacks.
+    /// </summary>
+    public class EpicPrefsWatchDog : MonoBehaviour
+    {
+    }
+}

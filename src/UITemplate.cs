@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// 脚本专门存放各种 Templete
+/// </summary>
+public class UITemplate : MonoBehaviour {
+
+    static TextTip _TextTip;
+
+    private void Awake()
+    {
+        _TextTip=ClientTools.GetChildComponent<TextTip>(gameObject, "UITip");
+        // The tip object is switched on once here; ShowTips fails before any UITemplate has woken.
+        _TextTip.gameObject.SetActive(true);
+    }
+
+    public static void ShowTips(string str)
+    {
+        _TextTip.Tip(str);
+    }
+}
