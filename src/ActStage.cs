@@ -13,5 +13,6 @@ public enum ActStage
 	// Token: 0x04002425 RID: 9253
 	Fire,
 	// Token: 0x04002426 RID: 9254
-	Back
+	Back,
+	Start
 }

@@ -169,7 +169,7 @@ public class ChapterLevelController : Singleton<ChapterLevelController>
         }
         else
         {
-            UISupperzzle panel = SingletonMono<UIManager>.Instance.GetWindow("UISupperzzle") as UISupperzzle;
+            UIJigsaw panel = SingletonMono<UIManager>.Instance.GetWindow("UISupperzzle") as UIJigsaw;
             if (panel != null)
             {
                 panel.CloseResultPanel();
@@ -223,7 +223,7 @@ public class ChapterLevelController : Singleton<ChapterLevelController>
             else if (storyGroupID == _CurLevelData.settleDiaID)
             {
                 SingletonMono<UIManager>.Instance.ClosePanel("UIMiniStory", true);
-                UISupperzzle panel = SingletonMono<UIManager>.Instance.GetWindow("UISupperzzle") as UISupperzzle;
+                UIJigsaw panel = SingletonMono<UIManager>.Instance.GetWindow("UISupperzzle") as UIJigsaw;
                 if (panel != null)
                 {
                     panel.CloseResultPanel();

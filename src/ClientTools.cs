@@ -7,7 +7,7 @@ using System.Text;
 /// <summary>
 /// 客户端辅助方法，包含安全转换等
 /// </summary>
-public class ClientTools
+public static class ClientTools
 {
     /// <summary>
     /// 设置物体所在层级
@@ -126,7 +126,7 @@ public class ClientTools
     /// <param name="parent"></param>
     /// <param name="item"></param>
     /// <returns></returns>
-    public static GameObject GetOneCached(List<GameObject> cachedItems, GameObject parent, GameObject item)
+    public static GameObject GetOneCached(this List<GameObject> cachedItems, GameObject parent, GameObject item)
     {
         // A list created here is local to this call, so the caller never sees the new item cached;
         // pass a non-null list to keep pooling.
@@ -158,7 +158,7 @@ public class ClientTools
         return null;
     }
 
-    public static T GetOneCached<T>(List<T> cachedItems, GameObject parent, T item) where T : MonoBehaviour
+    public static T GetOneCached<T>(this List<T> cachedItems, GameObject parent, T item) where T : MonoBehaviour
     {
         if (cachedItems == null)
         {
@@ -196,7 +196,7 @@ public class ClientTools
     /// Hides every pooled item so the next GetOneCached calls reuse them from the start of the
     /// list.
     /// </summary>
-    public static void SetCachedItemHide(List<GameObject> cachedItems)
+    public static void SetCachedItemHide(this List<GameObject> cachedItems)
     {
         if (cachedItems == null)
         {
@@ -211,7 +211,7 @@ public class ClientTools
         }
     }
 
-    public static void SetCachedItemHide<T>(List<T> cachedItems) where T : MonoBehaviour
+    public static void SetCachedItemHide<T>(this List<T> cachedItems) where T : MonoBehaviour
     {
         if (cachedItems == null)
         {
@@ -232,7 +232,7 @@ public class ClientTools
     /// <typeparam name="T"></typeparam>
     /// <param name="go"></param>
     /// <returns></returns>
-    public static T ForceGetComponent<T>(GameObject go) where T : MonoBehaviour
+    public static T ForceGetComponent<T>(this GameObject go) where T : MonoBehaviour
     {
         var component = go.GetComponent<T>();
         if (component == null)
@@ -409,7 +409,7 @@ public class ClientTools
     /// <param name="go"></param>
     /// <param name="childname"></param>
     /// <returns></returns>
-    public static T GetChildComponent<T>(GameObject go, string childname)
+    public static T GetChildComponent<T>(this GameObject go, string childname)
         where T : Component
     {
         if (go == null || string.IsNullOrEmpty(childname))

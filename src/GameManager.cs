@@ -13,6 +13,9 @@ public class GameManager : MonoBehaviour {
     [HeaderAttribute("使用外网服")]
     public bool outLine;
 
+    [HeaderAttribute("使用本机服")]
+    public bool localHost;
+
     public GameState curState;
 
     /// <summary>

@@ -10,16 +10,16 @@ public class LoadingCtroller {
         switch(state)
         {
             case GameState.GameStart:
-            case GameState.UpdateVersion:
-            case GameState.InClearDefs:
+            case GameState.Patch:
+            case GameState.ChrCreate:
             case GameState.Login:
                 {
                     GameStartScene.LoadScene(state);
                 }
                 break;
-            case GameState.LoadMainCity:
-            case GameState.Games:
-            case GameState.QuitGame:
+            case GameState.MainGame:
+            case GameState.StoryScene:
+            case GameState.PVELevel:
                 {
                     MainGameScene.LoadScene();
                 }

@@ -1,6 +1,7 @@
 using System;
 using FengBao.Model;
 using NetTool;
+using PBNetWorkMessage;
 using UnityEngine;
 
 

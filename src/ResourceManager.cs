@@ -242,7 +242,7 @@ public class ResourceManager : SingletonMono<ResourceManager>
     /// Calls the unload once per count, e.g. count 3 makes three separate unload calls; a count of
     /// zero or less does nothing.
     /// </summary>
-    public void UnloadAssetBundle(string abName, int count)
+    public void UnloadAssetBundle(string abName, int count = 1)
     {
         if (_Loader == null)
         {
@@ -353,7 +353,7 @@ public class ResourceManager : SingletonMono<ResourceManager>
     /// Synchronous counterpart of Load with the same lower-casing and empty-name checks; returns
     /// null before Initialize.
     /// </summary>
-    public object LoadSync(string abName, string assetName, GameObject go, bool instantiate = false)
+    public object LoadSync(string abName, string assetName, GameObject go = null, bool instantiate = false)
     {
         if (_Loader == null)
         {

@@ -5,7 +5,7 @@ using UnityEngine.UI;
 public enum StoryRolePos
 {
 	// Token: 0x040020F2 RID: 8434
-	None,
+	NoShow,
 	// Token: 0x040020F3 RID: 8435
 	LeftOut,
 	// Token: 0x040020F4 RID: 8436

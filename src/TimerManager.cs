@@ -166,10 +166,3 @@ public class TimerCounter
         _Del = func;
     }
 }
-
-public enum TimerType
-{
-    Second,
-    Minute,
-    Hour
-}

@@ -319,6 +319,11 @@ public class UIJigsaw : UIPanelBase
 
     }
 
+    public void CloseResultPanel()
+    {
+
+    }
+
     void OnClickReturnBtn()
     {
         CloseWithAni();

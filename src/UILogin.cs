@@ -163,7 +163,7 @@ public class UILogin : UIPanelBase
             Singleton<PlayerManager>.Instance.SetToken((string)jsonData["token"]);
             Defserverid = (int)jsonData["defserverid"];
             // With this GameManager flag set, the server's default id is replaced by a fixed one.
-            if (GameManager.Instance.SuChenFu)
+            if (GameManager.Instance.BravoTiaFu)
             {
                 Defserverid = 400001;
             }

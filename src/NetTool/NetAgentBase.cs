@@ -1,4 +1,5 @@
 using Google.Protobuf;
+using PBNetWorkMessage;
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -1,0 +1,6 @@
+/// <summary>
+/// A buff held by an actor.
+/// </summary>
+public class Buff
+{
+}

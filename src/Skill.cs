@@ -1,0 +1,6 @@
+/// <summary>
+/// A skill an actor casts.
+/// </summary>
+public class Skill
+{
+}

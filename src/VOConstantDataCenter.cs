@@ -1,0 +1,131 @@
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// Holds one table's rows and indexes them by ID; instance and the lookup dictionary are static, so
+/// the last Init wins for every caller.
+/// </summary>
+public class VOConstantDataCenter : StaticDataCenterBase
+{
+    public VOConstant[] array;
+
+    public static VOConstantDataCenter instance;
+
+    public override object[] CreateArray(int arrayNum)
+    {
+        array = new VOConstant[arrayNum];
+
+        return array;
+    }
+
+    private static Dictionary<int,VOConstant> dict;
+    public override void Clear()
+    {
+        if (dict != null)
+        {
+            dict.Clear();
+            dict = null;
+        }
+    }
+
+    /// <summary>
+    /// Rebuilds the index from array; rows with a repeated ID are logged and skipped, so the first
+    /// row with that ID is the one kept.
+    /// </summary>
+    public override void Init()
+    {
+        instance = this;
+
+        if (dict == null)
+        {
+            dict = new Dictionary<int, VOConstant>();
+        }
+        else
+        {
+            dict.Clear();
+        }
+
+        for (int i = 0; i < array.Length; i++)
+        {
+            VOConstant d = array[i];
+            if (dict.ContainsKey(d.ID))
+            {
+                Debug.LogError("VOConstant 出现重复的ID " + d.ID);
+            }
+            else
+            {
+                dict.Add (d.ID, d);
+            }
+        }
+    }
+
+    /// <summary>
+    /// Returns null before any Init has run; after Clear, the next call rebuilds the index from the
+    /// last instance's array.
+    /// </summary>
+    public static VOConstant GetTemplateVO(int id, bool must = true)
+    {
+        if (instance == null)
+        {
+            return null;
+        }
+
+        if (dict == null)
+        {
+            instance.Init();
+        }
+
+        if (dict.ContainsKey(id))
+        {
+            return dict[id];
+        }
+        else
+        {
+			if(must)
+			{
+	            Debug.LogError("Id=" + id + " isn't found in VOConstant");
+			}
+            return null;
+        }
+    }
+
+    /// <summary>
+    /// 是否存在该对象
+    /// </summary>
+    public static bool CheckHasID(int id)
+    {
+        // Does not rebuild after Clear, so this returns false until Init or GetTemplateVO runs
+        // again.
+        if (instance == null)
+        {
+            return false;
+        }
+
+        if (dict == null)
+        {
+            return false;
+        }
+
+        if (dict.ContainsKey(id))
+        {
+            return true;
+        }
+        else
+        {
+            return false;
+        }
+    }
+
+    /// <summary>
+    /// 加入对象
+    /// </summary>
+    public static void AddTemplateVO(int id, VOConstant dataVO)
+    {
+        // Adds only when CheckHasID is false; if the index is null at that point, dict.Add throws.
+        if (!CheckHasID(id))
+        {
+            dict.Add(id, dataVO);
+        }
+    }
+
+}

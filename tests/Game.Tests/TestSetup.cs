@@ -1,0 +1,2 @@
+// The tests share one engine (static state), so they run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
