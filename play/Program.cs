@@ -49,9 +49,10 @@ public static class Program
     /// <summary>Runs one command; returns how long to wait before the next.</summary>
     static float Execute(string command)
     {
-        string[] parts = command.Split(new[] { ' ' }, 3, StringSplitOptions.RemoveEmptyEntries);
+        // A path may hold spaces ("UI Root/Camera/..."), so the argument is the rest of the line.
+        string[] parts = command.Split(new[] { ' ' }, 2, StringSplitOptions.RemoveEmptyEntries);
         if (parts.Length == 0) return 0;
-        string arg = parts.Length > 1 ? parts[1] : null;
+        string arg = parts.Length > 1 ? parts[1].Trim() : null;
         switch (parts[0])
         {
             case "wait":
@@ -64,8 +65,11 @@ public static class Program
                 if (target != null) UICamera.Click(target);
                 break;
             case "type":
-                GameObject field = Find(arg);
-                if (field != null && Has<UIInput>(field.transform) != null) Has<UIInput>(field.transform).value = parts.Length > 2 ? parts[2] : "";
+                // The path is the longest start of the argument that names an object; the text follows it.
+                int cut = arg.Length;
+                while (cut > 0 && GameObject.Find(arg.Substring(0, cut)) == null) cut = arg.LastIndexOf(' ', cut - 1);
+                GameObject field = Find(cut > 0 ? arg.Substring(0, cut) : arg);
+                if (field != null && Has<UIInput>(field.transform) != null) Has<UIInput>(field.transform).value = cut > 0 && cut < arg.Length ? arg.Substring(cut + 1) : "";
                 break;
             case "dump":
                 var screen = new StringBuilder();
@@ -99,7 +103,8 @@ public static class Program
     /// <summary>Writes the active objects under t, one path a line, with what they show.</summary>
     static void Dump(Transform t, string path, StringBuilder screen)
     {
-        if (!t.gameObject.activeInHierarchy) return;
+        // A panel the game hides is moved off-screen (UITools.SetActive), not switched off.
+        if (!t.gameObject.activeInHierarchy || !UITools.IsActive(t)) return;
         screen.Append(path);
         UILabel label = Has<UILabel>(t);
         UISprite sprite = Has<UISprite>(t);

@@ -218,6 +218,7 @@ public class ChapterLevelController : Singleton<ChapterLevelController>
             // told apart by its id.
             if (storyGroupID == _CurLevelData.beginDiaID)
             {
+                SingletonMono<UIManager>.Instance.ClosePanel("UIMiniStory", true);
                 SingletonMono<UIManager>.Instance.ShowPanel("UISupperzzle", _CurLevelData.gameID, true);
             }
             else if (storyGroupID == _CurLevelData.settleDiaID)

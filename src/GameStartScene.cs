@@ -70,6 +70,11 @@ public class GameStartScene : SceneManagerBass {
     private IEnumerator InitGame()
     {
         Singleton<PanelManager>.Instance.RegisterScripts();
+        // The panels start-up opens before the config table is read.
+        Singleton<PanelManager>.Instance.RegisterPanel(UIName.UILoading, new PanelModule(UIName.UILoading, PanelDepth.Loading, typeof(UILoading), false));
+        Singleton<PanelManager>.Instance.RegisterPanel(UIName.UINotice, new PanelModule(UIName.UINotice, PanelDepth.Notice, typeof(UINotice), false));
+        Singleton<PanelManager>.Instance.RegisterPanel(UIName.UITemplate, new PanelModule(UIName.UITemplate, PanelDepth.Guide, typeof(UITemplate), false));
+        Singleton<PanelManager>.Instance.RegisterUnAutoLoadPanel(UIName.UITemplate);
         ResPath.InitPath();
         SingletonMono<VersionMgr>.Instance.InitPatchList();
         LocalLanguage.useMultiLanguage = true;
@@ -78,10 +83,13 @@ public class GameStartScene : SceneManagerBass {
 			yield return null;
 		Debug.Log(LocalLanguage.Get("Language_CN"));
         yield return StartCoroutine(SingletonMono<ResourceManager>.Instance.Initialize());
+        SingletonMono<UIManager>.Instance.ShowPanelSync(UIName.UITemplate);
 
-        // Waits with no timeout; if the download never succeeds, Login is never reached.
+        LoadingCtroller.ShowLoading(null, true);
+        yield return StartCoroutine(SingletonMono<VersionMgr>.Instance.CheckVersion());
         while (!SingletonMono<VersionMgr>.Instance.isDownloadSuccess)
             yield return null;
+        LoadingCtroller.EndLoading();
 
         InitExcelData();
         Singleton<PanelManager>.Instance.RegisteFromConfig();

@@ -71,8 +71,8 @@ public class PlayerManager : Singleton<PlayerManager>
         }
         player.powerRecord.curPower = playerInfo.Power;
         player.powerRecord.maxPower = playerInfo.PowerRecord.PowerUpLimit;
-        // Integer division, so 59999 ms becomes 59 seconds.
-        player.powerRecord.nextPowerTime = playerInfo.PowerRecord.Nextpowertime / 1000;
+        // Integer division, so 59999 ms becomes 59 seconds; stored as an absolute time since startup.
+        player.powerRecord.nextPowerTime = Mathf.CeilToInt(Time.realtimeSinceStartup + playerInfo.PowerRecord.Nextpowertime / 1000);
         //关卡
         Singleton<ChapterManager>.Instance.MaxChapter = playerInfo.MaxChapterId;
 

@@ -102,6 +102,10 @@ public class ShakeItem
         this.frequencyZ = voShake.FrequencyZ;
         this.damp = voShake.Damp;
         this.direction = new Vector3(voShake.direcX, voShake.direcY, voShake.direcZ);
+        XShakeTime = 1 / frequencyX;
+        YShakeTime = 1 / frequencyY;
+        ZShakeTime = 1 / frequencyZ;
+        amplitude = range;
         // World position at shake start; Reset returns the root here.
         originPos = root.position;
     }
@@ -148,16 +152,12 @@ public class ShakeItem
 
         shakeTimer += timeSlice;
 
-        // The X, Y and Z shake times and the amplitude are never set from the shake data, so they
-        // stay 0 here.
         float shakeCycleX = Mathf.Sin((shakeTimer / XShakeTime) * Mathf.PI);
         float shakeCycleY = Mathf.Sin((shakeTimer / YShakeTime) * Mathf.PI);
         float shakeCycleZ = Mathf.Sin((shakeTimer / ZShakeTime) * Mathf.PI);
 
         Vector3 uPos = new Vector3(direction.x * shakeCycleX, direction.y * shakeCycleY, direction.z * shakeCycleZ) * amplitude;
-        // Adds the offset to the current position instead of originPos, so offsets accumulate
-        // across frames until Reset.
-        shakeRoot.position += uPos;
+        shakeRoot.position = originPos + uPos;
         return false;
     }
 }

@@ -25,6 +25,8 @@ public class UIJigsaw : UIPanelBase
         ClientTools.ForceGetComponent<UIJigsawItem>(_View.grid_item_UITexture.gameObject);
         _View.topLeft_returnBtn_UIButton.onClick.Add(new EventDelegate(OnClickReturnBtn));
         UIEventListener.Get(_View.start_startBtn_BoxCollider.gameObject).onClick = OnClickGameStartBtn;
+        UIEventListener.Get(_View.result_confirmBtn_BoxCollider.gameObject).onClick = OnClickExitBtn;
+        UIEventListener.Get(_View.endBtns_exitBtn_BoxCollider.gameObject).onClick = OnClickExitBtn;
     }
 
     /// <summary>
@@ -221,8 +223,8 @@ public class UIJigsaw : UIPanelBase
                     index2 = NGUITools.RandomRange(i + 1, _CurItems.Count - 1);
                 }
                 // The logical pos values are swapped together with the transforms so that they
-                // keep matching the on-screen layout.
-                _CurItems[i].SetPos(index2);
+                // keep matching the on-screen layout; tile i still stands in its own slot i.
+                _CurItems[i].SetPos(_CurItems[index2].GetPos());
                 _CurItems[index2].SetPos(i);
 
                 Vector3 temp = _CurItems[index2].transform.localPosition;
@@ -232,8 +234,7 @@ public class UIJigsaw : UIPanelBase
             }
         }
 
-        // The timer in Update runs only after this is set. _IsGameOver is never set to true here,
-        // so the clock keeps running until the panel is shown again.
+        // The timer in Update runs only after this is set; StartCheck stops it when solved.
         _IsGameStart = true;
     }
 
@@ -258,7 +259,7 @@ public class UIJigsaw : UIPanelBase
     /// </summary>
     void OnClickItem(UIJigsawItem item)
     {
-        if (_CurClickItem.Count >= 2)
+        if (_CurClickItem.Count >= 2 || _IsGameOver)
         {
             return;
         }
@@ -312,16 +313,37 @@ public class UIJigsaw : UIPanelBase
         _CurClickItem[1].SetPos(temppos);
 
         _CurClickItem.Clear();
+        StartCheck();
     }
 
+    /// <summary>
+    /// Once every tile stands in its own slot the round is over: the clock stops, clicks on tiles
+    /// are ignored, the result and end buttons show and the level controller is told.
+    /// </summary>
     void StartCheck()
     {
-
+        foreach (UIJigsawItem item in _CurItems)
+        {
+            if (item.GetIndex() != item.GetPos())
+            {
+                return;
+            }
+        }
+        _IsGameOver = true;
+        _View.UIJigsaw_result_UIPanel.gameObject.SetActive(true);
+        _View.bottomRight_endBtns_UIGrid.gameObject.SetActive(true);
+        _View.result_time_UILabel.text = (int)_CurGameTime + "秒";
+        ChapterLevelController.Instance.FinishSupperzzleGame(_GameData.ID);
     }
 
     public void CloseResultPanel()
     {
+        _View.UIJigsaw_result_UIPanel.gameObject.SetActive(false);
+    }
 
+    void OnClickExitBtn(GameObject go)
+    {
+        ChapterLevelController.Instance.ExitSupperzzleGame(_CurGameTime);
     }
 
     void OnClickReturnBtn()

@@ -102,7 +102,7 @@ public class UIStory : UIPanelBase
 
     public override void OnPause()
     {
-        base.OnResume();
+        base.OnPause();
         Time.timeScale = 1f;
     }
 

@@ -3,14 +3,14 @@ using UnityEngine;
 /// <summary>
 /// 脚本专门存放各种 Templete
 /// </summary>
-public class UITemplate : MonoBehaviour {
+public class UITemplate : UIPanelBase {
 
     static TextTip _TextTip;
 
     private void Awake()
     {
         _TextTip=ClientTools.GetChildComponent<TextTip>(gameObject, "UITip");
-        // The tip object is switched on once here; ShowTips fails before any UITemplate has woken.
+        // The tip object is switched on once here.
         _TextTip.gameObject.SetActive(true);
     }
 

@@ -27,6 +27,7 @@ public class UIVitalityItem : MonoBehaviour
         leftTimeTip = ClientTools.GetChildComponent<UILabel>(timerGo, "time/tips");
         max = ClientTools.GetChild(timerGo, "Max");
         leftTimeObj = ClientTools.GetChild(timerGo, "time");
+        UIEventListener.Get(gameObject).onClick = go => OnTimerClick();
     }
 
     public void OnShow()
@@ -91,7 +92,7 @@ public class UIVitalityItem : MonoBehaviour
         }
         // Called at once so the labels fill before the first timer tick, and to show the max state
         // when stamina is full.
-        RefreshTimer(data.powerRecord.nextPowerTime, vitalityTimerKey);
+        RefreshTimer(data.powerRecord.nextPowerTime - Mathf.CeilToInt(Time.realtimeSinceStartup), vitalityTimerKey);
     }
 
     public void UnShowPowerTimer()

@@ -80,7 +80,7 @@ public class VersionMgr : SingletonMono<VersionMgr>
         LoadingCtroller.SetProgress(10, 30);
         LoadCacheVersion();
         LoadingCtroller.SetProgress(30, 100);
-        if (!isInstallFinish) yield return 0;
+        while (!isInstallFinish) yield return 0;
 
         #region warning(Debug)
         LoadingCtroller.SetProgress(60, 90);
@@ -243,6 +243,12 @@ public class VersionMgr : SingletonMono<VersionMgr>
                     pathObjs.Add(patchServer.patchObjs[i]);
                 }
             }
+        }
+        // Nothing new on the server: no notice, the cached files stand.
+        if (pathObjs.Count == 0)
+        {
+            isDownloadSuccess = true;
+            yield break;
         }
         long totalSize = 0;
         for (int i = 0; i < pathObjs.Count; i++)

@@ -137,6 +137,7 @@ namespace NetTool
             MsgRespond msg = new MsgRespond();
                        
             msg.msgId = cmd;
+            msg.msgBody = memStream.ToArray();
             base.gameObject.SendMessageUpwards("UseAnalyticalMsg", msg);
         }
 

@@ -117,6 +117,7 @@ namespace NetTool
                 if (!trying)
                 {
                     CancelInvoke();
+                    lastPong = 0;//心跳停止,旧的时间不再计算
                     trying = true;//入口判断,执行一次
                     UITools.ShowWait("TextTip11", 0.5f);
                 }

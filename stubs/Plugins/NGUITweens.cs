@@ -160,7 +160,8 @@ public class TweenColor : UITweener
     }
 }
 
-// Shows its label's text a character at a time, charsPerSecond of real time, then runs onFinished.
+// Shows its label's text a character at a time, charsPerSecond of real time, then runs onFinished;
+// an empty text waits for the next ResetToBeginning (or Finish).
 public class TypewriterEffect : MonoBehaviour
 {
     public int charsPerSecond = 20;
@@ -179,6 +180,7 @@ public class TypewriterEffect : MonoBehaviour
         if (!mActive) return;
         var label = GetComponent<UILabel>();
         if (mReset) { mReset = false; mFullText = label.text ?? ""; mShown = 0f; }
+        if (mFullText.Length == 0) return;
         mShown += charsPerSecond * Time.unscaledDeltaTime;
         if (mShown >= mFullText.Length) Finish();
         else label.text = mFullText.Substring(0, (int)mShown);

@@ -8,7 +8,8 @@ public class NetTests
 {
     static NetTests()
     {
-        if (GameObject.Find("SingletonMono") == null) new GameObject("SingletonMono");
+        // The game boots first: a UIManager made before the UI Root exists never finds it.
+        World.ToLogin();
     }
 
     static void Split(byte[] bytes)
@@ -22,16 +23,17 @@ public class NetTests
     {
         var got = new List<MsgRespond>();
         MsgCallback listener = msg => got.Add(msg);
-        Msghandler.RegisterListener(3, listener);
+        // Id 2 has no game handler, which a booted game (World) would run as well.
+        Msghandler.RegisterListener(2, listener);
         byte[] first, second;
-        PacketBundle.ToMsg(3, new NetGCJoinGame { Role = true, ServerTime = 1234 }, out first, 7);
-        PacketBundle.ToMsg(3, new NetGCJoinGame { ServerTime = 99 }, out second);
+        PacketBundle.ToMsg(2, new NetGCJoinGame { Role = true, ServerTime = 1234 }, out first, 7);
+        PacketBundle.ToMsg(2, new NetGCJoinGame { ServerTime = 99 }, out second);
         var stream = new List<byte>(first);
         stream.AddRange(second);
         Split(stream.GetRange(0, first.Length + 10).ToArray());
         Split(stream.GetRange(first.Length + 10, second.Length - 10).ToArray());
         NetAgentBase.Instance.Update();
-        Msghandler.RemoveListener(3, listener);
+        Msghandler.RemoveListener(2, listener);
 
         Assert.Equal(2, got.Count);
         Assert.Equal(7, got[0].serialNum);

@@ -1,0 +1,71 @@
+using Google.Protobuf;
+using NetTool;
+using PBMessage;
+using UnityEngine;
+using Xunit;
+
+public class ChapterTests
+{
+    static GameObject Find(string path) => GameObject.Find("UI Root/Camera/UIChapter/" + path);
+    static MsgRespond Reply(IMessage body) => new MsgRespond { msgBody = body.ToByteArray() };
+    static TFResult Ok => new TFResult { Result = true };
+
+    /// <summary>Shows chapter 1 as the server's EnterChapter reply does, with the given levels passed.</summary>
+    static void OpenChapter(params int[] passed)
+    {
+        World.ToLogin();
+        var reply = new NetGCEnterChapter { Result = Ok, Chapterid = 1 };
+        foreach (int level in passed) reply.LevelNode.Add(new LevelNode { Nodeid = level, Star = 1 });
+        ChapterMgrHandler.OnEnterChapter(Reply(reply));
+        Assert.True(EngineHost.RunUntil(() => World.Shown(UIName.UIChapter), 5));
+    }
+
+    static void Close()
+    {
+        UICamera.Click(Find("ChapterPanel/topLeft/chapterInfo/returnBtn"));
+        Assert.False(World.Shown(UIName.UIChapter));
+    }
+
+    static bool Locked(int slot) => Find("UIScrollPage/0/level" + slot + "/lock") != null;
+
+    [Fact]
+    public void EachLevelOpensOnceTheOneBeforeIsPassed()
+    {
+        OpenChapter();
+        Assert.False(Locked(0));
+        Assert.True(Locked(1));
+
+        OpenChapter(10101);
+        Assert.Equal("1", Find("UIScrollPage/0/level0/star").GetComponent<UILabel>().text);
+        Assert.False(Locked(1));
+        Assert.True(Locked(2));
+        Assert.Equal("1/1", Find("ChapterPanel/pageInfo/pageNum").GetComponent<UILabel>().text);
+        Close();
+    }
+
+    [Fact]
+    public void TheEnterLevelReplyOpensTheLevel()
+    {
+        OpenChapter(10101);
+        ChapterMgrHandler.OnEnterLevelNode(Reply(new NetGCEnterLevelNode { Result = Ok, Chapterid = 1, Nodeid = 10102 }));
+        // The jigsaw level opens its puzzle under its opening dialogue.
+        Assert.True(EngineHost.RunUntil(() => World.Shown(UIName.UISupperzzle) && World.Shown(UIName.UIMiniStory), 5));
+        Assert.False(World.Shown(UIName.UIChapter));
+
+        OpenChapter(10101);
+        Assert.False(World.Shown(UIName.UISupperzzle));
+        Close();
+    }
+
+    [Fact]
+    public void AnErrorReplyShowsATipAndStaysOnTheMap()
+    {
+        OpenChapter();
+        ChapterMgrHandler.OnEnterLevelNode(Reply(new NetGCEnterLevelNode { Result = new TFResult { Code = 3 }, Chapterid = 1, Nodeid = 10102 }));
+        Assert.Contains(GameObject.Find("UI Root/Camera/UITemplate/UITip").GetComponentsInChildren<TextTipItem>(), t => t.label.text == "进入关卡失败，code = 3");
+        EngineHost.Run(0.5f);
+        Assert.True(World.Shown(UIName.UIChapter));
+        Assert.False(World.Shown(UIName.UISupperzzle));
+        Close();
+    }
+}

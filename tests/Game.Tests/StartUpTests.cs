@@ -1,0 +1,115 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Net;
+using LitJson;
+using UnityEngine;
+using Xunit;
+
+public class StartUpTests
+{
+    static VersionMgr Version => SingletonMono<VersionMgr>.Instance;
+    static ResourceManager Resource => SingletonMono<ResourceManager>.Instance;
+
+    /// <summary>The bundle's references; 0 when it is not loaded.</summary>
+    static int Count(string bundle)
+    {
+        string error;
+        LoadedAssetBundle loaded = AssetBundleManager.GetLoadedAssetBundle(bundle, out error);
+        return loaded == null ? 0 : loaded.m_ReferencedCount;
+    }
+
+    [Fact]
+    public void StartUpDownloadsThePatchAndReachesLogin()
+    {
+        Assert.True(World.ToLogin());
+        Assert.True(File.Exists(ResPath.persistentURL + "announce"));
+        Assert.True(Version.IsCached("announce"));
+        // The announcement panel over the login screen loads its background from the patched copy.
+        Assert.True(EngineHost.RunUntil(() => EngineHost.Log.Contains("LoadAssetAsync : " + ResPath.persistentURL + "/announce"), 60));
+        UITools.ShowTextTip("TextTip12");
+    }
+
+    /// <summary>
+    /// The server lists resVersion 1.0.1; the cached patch list (its version, and whether its hash
+    /// of the one bundle is stale) decides between a forced update, a skip and a download.
+    /// </summary>
+    [Theory]
+    [InlineData("0.9.9", true, "force")]   // a or b behind the server
+    [InlineData("1.0.2", true, "none")]    // ahead: Skip, even the stale bundle stays
+    [InlineData("1.0.1", true, "notice")]  // same: Normal, the changed bundle is offered
+    [InlineData("1.0.1", false, "none")]   // Normal, but nothing new: no notice
+    public void VersionCheckFollowsTheCachedPatchList(string resVersion, bool stale, string outcome)
+    {
+        World.ToLogin();
+        PatchList cached = JsonMapper.ToObject<PatchList>(new WebClient().DownloadString("http://127.0.0.1:8080/patch/android/"));
+        string hash = cached.patchObjs[0].fileHash;
+        cached.resVersion = resVersion;
+        if (stale) cached.patchObjs[0].fileHash = "stale";
+        EpicPrefs.SetString("patchlist", JsonMapper.ToJson(cached));
+        Version.isDownloadSuccess = Version.isForceNewVersion = false;
+
+        Version.StartCoroutine(Version.CheckVersion());
+        EngineHost.RunUntil(() => Version.isDownloadSuccess || Version.isForceNewVersion || World.Shown(UIName.UINotice), 60);
+        Assert.Equal(outcome == "force", Version.isForceNewVersion);
+        Assert.Equal(outcome == "notice", World.Shown(UIName.UINotice));
+        if (outcome == "notice")
+        {
+            UICamera.Click(GameObject.Find("UI Root/Camera/UINotice/sure"));
+            EngineHost.RunUntil(() => Version.isDownloadSuccess, 60);
+            Assert.Contains(hash, EpicPrefs.GetString("patchlist"));
+        }
+        Assert.Equal(outcome != "force", Version.isDownloadSuccess);
+    }
+
+    [Fact]
+    public void ReadDictionaryTakesKeyValueLines()
+    {
+        World.ToLogin();
+        Dictionary<string, string> dict = SingletonMono<LocalLanguage>.Instance.ReadDictionary(
+            "// A=comment\r\nA = one\r\n\r\nB=x=y\\nz\nno sign\nA=two\n");
+        Assert.Equal(new Dictionary<string, string> { { "A", "two" }, { "B", "x=y\nz" } }, dict);
+    }
+
+    /// <summary>Other tests may hold the bundle too: counts are taken over what they hold.</summary>
+    [Fact]
+    public void BundlesCountTheirReferencesAndUnloadAtZero()
+    {
+        World.ToLogin();
+        // Nothing unloads while any load is under way.
+        EngineHost.RunUntil(() => !AssetBundleManager.IsLoadingAssets(), 30);
+        int held = Count("tex_cg_story_1");
+        // Two requests, made while the bundle loads, count twice.
+        Object texture = null;
+        Resource.LoadAsset<Texture>("tex_cg_story_1", "tex_cg_story_1", o => texture = o);
+        Resource.LoadAsset<Texture>("tex_cg_story_1", "tex_cg_story_1", null);
+        EngineHost.RunUntil(() => texture != null && !AssetBundleManager.IsLoadingAssets(), 30);
+        Assert.Equal(held + 2, Count("tex_cg_story_1"));
+
+        Resource.UnloadAssetBundle("tex_cg_story_1");
+        // Let go and taken again before the frame that would unload it: kept.
+        Resource.UnloadAssetBundle("tex_cg_story_1");
+        Resource.LoadSync("tex_cg_story_1", "tex_cg_story_1");
+        EngineHost.Frame(1 / 30f);
+        Assert.Equal(held + 1, Count("tex_cg_story_1"));
+        Assert.True(texture != null);
+
+        Resource.UnloadAssetBundle("tex_cg_story_1");
+        EngineHost.RunUntil(() => !AssetBundleManager.IsLoadingAssets(), 30);
+        EngineHost.Frame(1 / 30f);
+        Assert.Equal(held, Count("tex_cg_story_1"));
+        // At no reference the bundle goes, with what it gave.
+        Assert.Equal(held == 0, texture == null);
+    }
+
+    [Fact]
+    public void AnInstanceReleasesItsBundleWhenDestroyed()
+    {
+        World.ToLogin();
+        int held = Count("uiprefab/uichapter");
+        var panel = (GameObject)Resource.LoadSync("uiprefab/UIChapter", "UIChapter", null, true);
+        Assert.Equal(held + 1, Count("uiprefab/uichapter"));
+        Object.Destroy(panel);
+        EngineHost.Run(0.1f);
+        Assert.Equal(held, Count("uiprefab/uichapter"));
+    }
+}
