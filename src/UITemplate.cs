@@ -14,6 +14,14 @@ public class UITemplate : UIPanelBase {
         _TextTip.gameObject.SetActive(true);
     }
 
+    /// <summary>
+    /// The tips show over every screen, so a full-screen panel opening above keeps this one shown.
+    /// </summary>
+    public override void OnPause()
+    {
+        UITools.SetActive(transform, true);
+    }
+
     public static void ShowTips(string str)
     {
         _TextTip.Tip(str);

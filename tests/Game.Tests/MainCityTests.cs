@@ -150,6 +150,7 @@ public class MainCityTests
         World.ToMainCity();
         UITools.ShowTextTip("TextTip12");
         TextTipItem tip = Find("UITemplate/UITip").GetComponentsInChildren<TextTipItem>().Single(t => t.label.text == "与服务器的连接已断开");
+        Assert.True(UITools.IsActive(Find("UITemplate").transform));
         EngineHost.Run(2);
         Assert.False(tip.gameObject.activeSelf);
     }
