@@ -69,7 +69,7 @@ namespace UnityEngine
         static void Write(LogType type, object message)
         {
             string text = (type == LogType.Warning ? "Warning: " : type == LogType.Log ? "" : "Error: ") + (message ?? "Null");
-            EngineHost.Record(type, text);
+            EngineHost.Record(text);
             if (unityLogger.logEnabled) Console.Out.WriteLine(text);
         }
     }

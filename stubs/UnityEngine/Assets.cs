@@ -148,13 +148,6 @@ namespace UnityEngine
         internal static readonly Dictionary<string, Object> resources = new Dictionary<string, Object>();
         internal static readonly List<AssetBundle> bundles = new List<AssetBundle>();
 
-        internal static void Clear()
-        {
-            foreach (var b in bundles.ToArray()) b.Unload(true);
-            foreach (var o in resources.Values) o.destroyed = true;
-            resources.Clear();
-        }
-
         static Type Kind(string ext)
         {
             switch (ext)

@@ -48,8 +48,6 @@ namespace UnityEngine
         internal static readonly List<Coroutine> running = new List<Coroutine>();
         static readonly List<Invocation> invokes = new List<Invocation>();
 
-        internal static void Clear() { running.Clear(); invokes.Clear(); }
-
         internal static Coroutine Start(MonoBehaviour owner, IEnumerator routine)
         {
             if (routine == null) throw new NullReferenceException("routine is null");

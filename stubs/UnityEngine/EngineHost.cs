@@ -9,30 +9,15 @@ namespace UnityEngine
     {
         static double lastFrameReal;
 
-        public static event Action<LogType, string> LogReceived;
         public static List<string> Log { get; } = new List<string>();
-        public static void ClearLog() => Log.Clear();
-        internal static void Record(LogType type, string text)
+        internal static void Record(string text)
         {
             lock (Log) Log.Add(text);
-            LogReceived?.Invoke(type, text);
         }
 
         public static string PersistentDataPath { get => Application.persistent; set => Application.persistent = value; }
         public static bool QuitRequested => Application.quit;
         public static IEnumerable<GameObject> Roots => Engine.roots.ToArray();
-
-        public static void Reset()
-        {
-            foreach (var g in Engine.roots.Concat(Engine.assetRoots).ToArray())
-                foreach (var x in Engine.Tree(g)) { x.destroyed = true; foreach (var c in x.comps) c.destroyed = true; }
-            Engine.roots.Clear(); Engine.assetRoots.Clear();
-            Engine.pendingDestroys.Clear(); Engine.timedDestroys.Clear();
-            Coroutines.Clear(); Input.Clear(); AssetFiles.Clear(); Networking.Http.Clear();
-            Time.timeScale = 1; Time.time = 0;
-            Debug.unityLogger.logEnabled = true;
-            Application.quit = false;
-        }
 
         public static void Frame()
         {

@@ -86,28 +86,24 @@ namespace UnityEngine
             return default;
         }
 
-        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        IEnumerable<GameObject> Upwards()
         {
-            bool found = false;
-            if (activeInHierarchy)
-                foreach (var c in comps.ToArray()) found |= Engine.Call(c, methodName, value, true);
-            if (!found && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+            for (var t = transform; t != null; t = t.parentT) yield return t.go;
         }
-        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) =>
+            Send(new[] { this }.Where(g => g.activeInHierarchy), "SendMessage", methodName, value, options);
+        public void SendMessageUpwards(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) =>
+            Send(Upwards().Where(g => g.activeInHierarchy), "SendMessage", methodName, value, options);
+        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) =>
+            Send(Below(false), "BroadcastMessage", methodName, value, options);
+
+        // Calls the method on every component of the objects, in order; a missing receiver is an error when required.
+        static void Send(IEnumerable<GameObject> targets, string kind, string methodName, object value, SendMessageOptions options)
         {
             bool found = false;
-            for (var t = transform; t != null; t = t.parentT)
-                if (t.go.activeInHierarchy) foreach (var c in t.go.comps.ToArray()) found |= Engine.Call(c, methodName, value, true);
+            foreach (var g in targets.ToList()) foreach (var c in g.comps.ToArray()) found |= Engine.Call(c, methodName, value, true);
             if (!found && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            bool found = false;
-            foreach (var g in Below(false).ToList()) foreach (var c in g.comps.ToArray()) found |= Engine.Call(c, methodName, value, true);
-            if (!found && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("BroadcastMessage " + methodName + " has no receiver!");
+                Debug.LogError(kind + " " + methodName + " has no receiver!");
         }
     }
 

@@ -72,8 +72,6 @@ namespace UnityEngine.Networking
             }
         }
 
-        internal static void Clear() => pending.Clear();
-
         // A simulated frame lasts as long in real time for the transfers under way.
         internal static void Wait(float seconds)
         {

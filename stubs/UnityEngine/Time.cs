@@ -32,7 +32,6 @@ namespace UnityEngine
             click = pendingClick; pendingClick = false;
         }
         internal static void EndFrame() { keys.Clear(); click = false; }
-        internal static void Clear() { pendingKeys.Clear(); pendingClick = false; EndFrame(); mousePosition = Vector3.zero; }
     }
 
     public enum KeyCode

@@ -6,8 +6,7 @@ using Xunit;
 
 public class ChapterTests
 {
-    static GameObject Find(string path) => GameObject.Find("UI Root/Camera/UIChapter/" + path);
-    static MsgRespond Reply(IMessage body) => new MsgRespond { msgBody = body.ToByteArray() };
+    static GameObject Find(string path) => World.Find("UIChapter/" + path);
     static TFResult Ok => new TFResult { Result = true };
 
     /// <summary>Shows chapter 1 as the server's EnterChapter reply does, with the given levels passed.</summary>
@@ -16,7 +15,7 @@ public class ChapterTests
         World.ToLogin();
         var reply = new NetGCEnterChapter { Result = Ok, Chapterid = 1 };
         foreach (int level in passed) reply.LevelNode.Add(new LevelNode { Nodeid = level, Star = 1 });
-        ChapterMgrHandler.OnEnterChapter(Reply(reply));
+        ChapterMgrHandler.OnEnterChapter(World.Reply(reply));
         Assert.True(EngineHost.RunUntil(() => World.Shown(UIName.UIChapter), 5));
     }
 
@@ -47,7 +46,7 @@ public class ChapterTests
     public void TheEnterLevelReplyOpensTheLevel()
     {
         OpenChapter(10101);
-        ChapterMgrHandler.OnEnterLevelNode(Reply(new NetGCEnterLevelNode { Result = Ok, Chapterid = 1, Nodeid = 10102 }));
+        ChapterMgrHandler.OnEnterLevelNode(World.Reply(new NetGCEnterLevelNode { Result = Ok, Chapterid = 1, Nodeid = 10102 }));
         // The jigsaw level opens its puzzle under its opening dialogue.
         Assert.True(EngineHost.RunUntil(() => World.Shown(UIName.UISupperzzle) && World.Shown(UIName.UIMiniStory), 5));
         Assert.False(World.Shown(UIName.UIChapter));
@@ -61,7 +60,7 @@ public class ChapterTests
     public void AnErrorReplyShowsATipAndStaysOnTheMap()
     {
         OpenChapter();
-        ChapterMgrHandler.OnEnterLevelNode(Reply(new NetGCEnterLevelNode { Result = new TFResult { Code = 3 }, Chapterid = 1, Nodeid = 10102 }));
+        ChapterMgrHandler.OnEnterLevelNode(World.Reply(new NetGCEnterLevelNode { Result = new TFResult { Code = 3 }, Chapterid = 1, Nodeid = 10102 }));
         Assert.Contains(GameObject.Find("UI Root/Camera/UITemplate/UITip").GetComponentsInChildren<TextTipItem>(), t => t.label.text == "进入关卡失败，code = 3");
         EngineHost.Run(0.5f);
         Assert.True(World.Shown(UIName.UIChapter));

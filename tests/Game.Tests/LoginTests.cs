@@ -9,7 +9,6 @@ using Xunit;
 
 public class LoginTests
 {
-    static GameObject Find(string path) => GameObject.Find("UI Root/Camera/" + path);
 
     static bool Logged(string line) { lock (EngineHost.Log) return EngineHost.Log.Contains(line); }
 
@@ -49,9 +48,9 @@ public class LoginTests
         Assert.Equal(3, join.msgId);
         int power = NetGCJoinGame.Parser.ParseFrom(join.msgBody).PlayerData.Panel.Power;
         Assert.True(EngineHost.RunUntil(() => World.Shown(UIName.UITopCoin), 5));
-        Assert.Equal(power.ToString(), ClientTools.GetChildComponent<UILabel>(Find("UITopCoin"), "grid/vitality/num").text);
-        Assert.True(EngineHost.RunUntil(() => Find("UIMainCity/role/body") != null, 5));
-        Assert.Equal("art_role_1", Find("UIMainCity/role/body").GetComponent<UITexture>().material.mainTexture.name);
+        Assert.Equal(power.ToString(), ClientTools.GetChildComponent<UILabel>(World.Find("UITopCoin"), "grid/vitality/num").text);
+        Assert.True(EngineHost.RunUntil(() => World.Find("UIMainCity/role/body") != null, 5));
+        Assert.Equal("art_role_1", World.Find("UIMainCity/role/body").GetComponent<UITexture>().material.mainTexture.name);
     }
 
     [Fact]
@@ -96,10 +95,10 @@ public class LoginTests
         ((Socket)typeof(SocketMgr).GetField("clientSocket", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(SocketMgr.Instance)).Shutdown(SocketShutdown.Both);
         EngineHost.RunUntil(() => World.Shown(UIName.UINotice), 10);
         IPConst.port = port;
-        Assert.Equal("与服务器的连接已断开", ClientTools.GetChildComponent<UILabel>(Find("UINotice"), "tiplbl").text);
+        Assert.Equal("与服务器的连接已断开", ClientTools.GetChildComponent<UILabel>(World.Find("UINotice"), "tiplbl").text);
         Assert.False(World.Shown(UIName.UIWait));
 
-        UICamera.Click(Find("UINotice/sure"));
+        UICamera.Click(World.Find("UINotice/sure"));
         Assert.True(EngineHost.RunUntil(() => World.Shown(UIName.UILogin), 10));
         // Logging in again after the notice was read a while, the old heartbeat breaks nothing.
         EngineHost.Skip(16);

@@ -14,24 +14,22 @@ using Object = UnityEngine.Object;
 public class MainCityTests
 {
     static UIManager UI => SingletonMono<UIManager>.Instance;
-    static GameObject Find(string path) => GameObject.Find("UI Root/Camera/" + path);
     static string Text(GameObject go, string path) => ClientTools.GetChildComponent<UILabel>(go, path).text;
-    static MsgRespond Reply(IMessage body) => new MsgRespond { msgBody = body.ToByteArray() };
 
     /// <summary>The power button opens the activity, whose tab asks the server (22/23) for the meal list.</summary>
     static UIPlayerPowerActiItem[] OpenMeals()
     {
         World.ToMainCity();
-        UICamera.Click(Find("UIMainCity/right/playerPowerBtn"));
+        UICamera.Click(World.Find("UIMainCity/right/playerPowerBtn"));
         EngineHost.RunUntil(() => World.Shown(UIName.UIPlayerPowerActivity), 10);
-        return Find("UIPlayerPowerActivity/grid").GetComponentsInChildren<UIPlayerPowerActiItem>();
+        return World.Find("UIPlayerPowerActivity/grid").GetComponentsInChildren<UIPlayerPowerActiItem>();
     }
 
     /// <summary>Puts the client's server clock at half past the hour and shows the meals none claimed, as reply 23 does.</summary>
     static void At(int hour, bool refresh = true)
     {
         Singleton<PlayerManager>.Instance.serverTimeSpan = DateTime.Today.AddHours(hour).AddMinutes(30) - DateTime.Now;
-        if (refresh) PlayerMgrHandler.OnGetPlayerPowerActivityInfo(Reply(new NetGCOpenPowerPanel { Todayrecv = 0 }));
+        if (refresh) PlayerMgrHandler.OnGetPlayerPowerActivityInfo(World.Reply(new NetGCOpenPowerPanel { Todayrecv = 0 }));
     }
 
     static bool Replied(short id, Action act)
@@ -61,8 +59,8 @@ public class MainCityTests
         // The server judges the hour on its own clock; whatever it answers, the claim went out.
         Assert.True(Replied(13, () => { At(12, false); UICamera.Click(button); }));
         int power = Singleton<PlayerManager>.Instance.GetPlayerPower();
-        PlayerMgrHandler.OnGetActivityPlayerPower(Reply(new NetGCRecvPower { Result = new TFResult { Result = true }, Curpower = power + 20, Todayrecv = 1 }));
-        Assert.Equal((power + 20).ToString(), Text(Find("UITopCoin"), "grid/vitality/num"));
+        PlayerMgrHandler.OnGetActivityPlayerPower(World.Reply(new NetGCRecvPower { Result = new TFResult { Result = true }, Curpower = power + 20, Todayrecv = 1 }));
+        Assert.Equal((power + 20).ToString(), Text(World.Find("UITopCoin"), "grid/vitality/num"));
         Assert.False(button.activeSelf);
         Assert.True(ClientTools.GetChild(lunch, "haveGet").activeSelf);
         PlayerMgrHandler.SendFlushPlayerPower();
@@ -101,7 +99,7 @@ public class MainCityTests
         EngineHost.PressKey(KeyCode.Escape);
         EngineHost.Frame(1 / 30f);
         Assert.True(World.Shown(UIName.UINotice));
-        Assert.Equal("确定要退出游戏吗？", Text(Find("UINotice"), "tiplbl"));
+        Assert.Equal("确定要退出游戏吗？", Text(World.Find("UINotice"), "tiplbl"));
         EngineHost.PressKey(KeyCode.Escape);
         EngineHost.Frame(1 / 30f);
         Assert.False(World.Shown(UIName.UINotice));
@@ -115,14 +113,14 @@ public class MainCityTests
         World.ToMainCity();
         string called = null;
         UITools.ShowNotice("UILabel7", () => called = "sure", "UILabel40", "UILabel8", () => called = "cancel", "UILabel9");
-        Assert.Equal("退出", Text(Find("UINotice"), "sure/lbl"));
-        Assert.Equal("取消", Text(Find("UINotice"), "cancel/lbl"));
-        UICamera.Click(Find("UINotice/sure"));
+        Assert.Equal("退出", Text(World.Find("UINotice"), "sure/lbl"));
+        Assert.Equal("取消", Text(World.Find("UINotice"), "cancel/lbl"));
+        UICamera.Click(World.Find("UINotice/sure"));
         Assert.Equal("sure", called);
         Assert.False(World.Shown(UIName.UINotice));
 
         UITools.ShowNotice("UILabel7", () => called = "sure", "UILabel40", "UILabel8", () => called = "cancel", "UILabel9");
-        UICamera.Click(Find("UINotice/cancel"));
+        UICamera.Click(World.Find("UINotice/cancel"));
         Assert.Equal("cancel", called);
         Assert.False(World.Shown(UIName.UINotice));
     }
@@ -132,7 +130,7 @@ public class MainCityTests
     {
         World.ToMainCity();
         UITools.ShowWait("TextTip11");
-        GameObject loading = ClientTools.GetChild(Find("UIWait"), "loading");
+        GameObject loading = ClientTools.GetChild(World.Find("UIWait"), "loading");
         Assert.Equal("正在重新连接……", Text(loading, "label"));
         Assert.False(loading.activeSelf);
         UISprite petal = loading.transform.Find("petals/petal1").GetComponent<UISprite>();
@@ -149,8 +147,8 @@ public class MainCityTests
     {
         World.ToMainCity();
         UITools.ShowTextTip("TextTip12");
-        TextTipItem tip = Find("UITemplate/UITip").GetComponentsInChildren<TextTipItem>().Single(t => t.label.text == "与服务器的连接已断开");
-        Assert.True(UITools.IsActive(Find("UITemplate").transform));
+        TextTipItem tip = World.Find("UITemplate/UITip").GetComponentsInChildren<TextTipItem>().Single(t => t.label.text == "与服务器的连接已断开");
+        Assert.True(UITools.IsActive(World.Find("UITemplate").transform));
         EngineHost.Run(2);
         Assert.False(tip.gameObject.activeSelf);
     }
@@ -160,10 +158,10 @@ public class MainCityTests
     {
         World.ToMainCity();
         EngineHost.RunUntil(() => World.Shown(UIName.UITopCoin), 5);
-        GameObject vitality = Find("UITopCoin/grid/vitality");
+        GameObject vitality = World.Find("UITopCoin/grid/vitality");
         Assert.Equal(Singleton<PlayerManager>.Instance.GetPlayerPower().ToString(), Text(vitality, "num"));
         // As the server's answer to a refill request: 90 of 100, the next point in two minutes.
-        PlayerMgrHandler.OnGetFulshPlayerPowerResult(Reply(new NetGCFlushPower { Result = new TFResult { Result = true }, Power = 90, Time = 120000 }));
+        PlayerMgrHandler.OnGetFulshPlayerPowerResult(World.Reply(new NetGCFlushPower { Result = new TFResult { Result = true }, Power = 90, Time = 120000 }));
         Assert.Equal("90", Text(vitality, "num"));
         UICamera.Click(vitality);
         Assert.Equal("每5分钟恢复1点体力", Text(vitality, "vitalityTimer/time/tips"));
@@ -175,10 +173,10 @@ public class MainCityTests
 
         // As the login screen fetches them (World presses start before they arrive).
         AnnounceManager.ReceiveAnnounceData(new WebClient().DownloadString(GameConfig.announceUrl));
-        UICamera.Click(Find("UITopCoin/grid/announce/icon"));
+        UICamera.Click(World.Find("UITopCoin/grid/announce/icon"));
         Assert.True(EngineHost.RunUntil(() => World.Shown(UIName.UIAnnounce), 5));
-        Assert.Equal("欢迎来到测试服。", Text(Find("UIAnnounce/content"), "UIAnnounceTextItem/content/contentLabel"));
-        UICamera.Click(Find("UIAnnounce/top/closeBtn"));
+        Assert.Equal("欢迎来到测试服。", Text(World.Find("UIAnnounce/content"), "UIAnnounceTextItem/content/contentLabel"));
+        UICamera.Click(World.Find("UIAnnounce/top/closeBtn"));
         Assert.False(World.Shown(UIName.UIAnnounce));
     }
 
@@ -186,12 +184,12 @@ public class MainCityTests
     public void TheQuestionnaireOpensItsPageInTheWebView()
     {
         World.ToMainCity();
-        UICamera.Click(Find("UIMainCity/topLeft/wenjuan"));
+        UICamera.Click(World.Find("UIMainCity/topLeft/wenjuan"));
         UniWebView view = GameObject.Find("UniWebView(Clone)").GetComponent<UniWebView>();
         Assert.True(view.shown);
         Assert.Equal("https://wj.qq.com/s2/5184343/7eea", view.url);
         Assert.False(view.cacheCleaned);
-        UICamera.Click(Find("UIMainCity/topLeft/wenjuan"));
+        UICamera.Click(World.Find("UIMainCity/topLeft/wenjuan"));
         Assert.True(view.cacheCleaned);
         Object.Destroy(view.gameObject);
     }
@@ -216,13 +214,13 @@ public class MainCityTests
         ServerInfo chosen = null;
         UI.ShowPanel("UISelectServer", new object[] { servers, (SelectServerDelegate)(s => chosen = s) });
         Assert.True(EngineHost.RunUntil(() => World.Shown("UISelectServer"), 5));
-        UISelectServerItem[] rows = Find("UISelectServer/ScrollView/Grid").GetComponentsInChildren<UISelectServerItem>();
+        UISelectServerItem[] rows = World.Find("UISelectServer/ScrollView/Grid").GetComponentsInChildren<UISelectServerItem>();
         Assert.Equal(2, rows.Length);
         UICamera.Click(rows[1].gameObject);
         Assert.Same(servers[1], chosen);
 
         UI.ShowPanel("UISelectServer", new object[] { servers.Take(1).ToArray(), (SelectServerDelegate)(s => chosen = s) });
-        Assert.Single(Find("UISelectServer/ScrollView/Grid").GetComponentsInChildren<UISelectServerItem>());
+        Assert.Single(World.Find("UISelectServer/ScrollView/Grid").GetComponentsInChildren<UISelectServerItem>());
         UI.ClosePanel("UISelectServer");
     }
 

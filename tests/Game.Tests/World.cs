@@ -5,6 +5,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Threading;
+using Google.Protobuf;
+using NetTool;
 using UnityEngine;
 
 public static class World
@@ -38,6 +40,11 @@ public static class World
         try { new TcpClient("127.0.0.1", port).Close(); return true; }
         catch (SocketException) { return false; }
     }
+
+    public static GameObject Find(string path) => GameObject.Find("UI Root/Camera/" + path);
+
+    /// <summary>A server reply as the socket hands it on, for feeding a handler directly.</summary>
+    public static MsgRespond Reply(IMessage body) => new MsgRespond { msgBody = body.ToByteArray() };
 
     public static bool Shown(string panel) => SingletonMono<UIManager>.Instance.IsPanelActive(panel);
 
