@@ -2,6 +2,9 @@
 // hand as typed commands on stdin: click, type, key, wait, dump, quit.
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 using System.Text;
 using System.Threading;
 using UnityEngine;
@@ -67,16 +70,19 @@ public static class Program
             case "type":
                 // The path is the longest start of the argument that names an object; the text follows it.
                 int cut = arg.Length;
-                while (cut > 0 && GameObject.Find(arg.Substring(0, cut)) == null) cut = arg.LastIndexOf(' ', cut - 1);
+                while (cut > 0 && Resolve(arg.Substring(0, cut)) == null) cut = arg.LastIndexOf(' ', cut - 1);
                 GameObject field = Find(cut > 0 ? arg.Substring(0, cut) : arg);
                 if (field != null && Has<UIInput>(field.transform) != null) Has<UIInput>(field.transform).value = cut > 0 && cut < arg.Length ? arg.Substring(cut + 1) : "";
                 break;
             case "dump":
                 var screen = new StringBuilder();
+                Transform top = arg == null ? null : Resolve(arg);
                 if (arg == null)
-                    foreach (GameObject go in EngineHost.Roots) Dump(go.transform, go.name, screen);
-                else if (Find(arg) != null)
-                    Dump(Find(arg).transform, arg, screen);
+                    foreach (GameObject go in EngineHost.Roots) Dump(go.transform, Label(go.transform), screen);
+                else if (top == null)
+                    Console.WriteLine("not found: " + arg);
+                else if (Upwards(top.parent).All(Shown))
+                    Dump(top, string.Join("/", Upwards(top).Reverse().Select(Label)), screen);
                 Console.Write(screen.ToString());
                 break;
             default:
@@ -88,9 +94,48 @@ public static class Program
 
     static GameObject Find(string path)
     {
-        GameObject go = GameObject.Find(path);
-        if (go == null) Console.WriteLine("not found: " + path);
-        return go;
+        Transform t = Resolve(path);
+        if (t == null || !t.gameObject.activeInHierarchy) Console.WriteLine("not found: " + path);
+        return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+    }
+
+    /// <summary>The object at a path in dump's form: a name that repeats among its siblings carries its place ("item#2").</summary>
+    static Transform Resolve(string path)
+    {
+        Transform found = null;
+        IEnumerable<Transform> level = EngineHost.Roots.Select(go => go.transform);
+        foreach (string part in path.Trim('/').Split('/'))
+        {
+            int hash = part.LastIndexOf('#'), place;
+            if (hash <= 0 || !int.TryParse(part.Substring(hash + 1), out place)) { hash = part.Length; place = 1; }
+            found = level.Where(t => t.name == part.Substring(0, hash)).Skip(place - 1).FirstOrDefault();
+            if (found == null) return null;
+            level = Children(found);
+        }
+        return found;
+    }
+
+    static IEnumerable<Transform> Children(Transform t)
+    {
+        for (int i = 0; i < t.childCount; i++) yield return t.GetChild(i);
+    }
+
+    static IEnumerable<Transform> Upwards(Transform t)
+    {
+        for (; t != null; t = t.parent) yield return t;
+    }
+
+    /// <summary>The object's name, with its place among its siblings where they share it.</summary>
+    static string Label(Transform t)
+    {
+        List<Transform> same = (t.parent == null ? EngineHost.Roots.Select(go => go.transform) : Children(t.parent)).Where(s => s.name == t.name).ToList();
+        return same.Count > 1 ? t.name + "#" + (same.IndexOf(t) + 1) : t.name;
+    }
+
+    /// <summary>Shown: active, and not a panel the game hides by moving it off-screen (UITools.SetActive).</summary>
+    static bool Shown(Transform t)
+    {
+        return t.gameObject.activeInHierarchy && UITools.IsActive(t);
     }
 
     /// <summary>A component the object holds; unlike GetComponent, never adds one to a placeholder.</summary>
@@ -100,12 +145,14 @@ public static class Program
         return all.Length > 0 ? all[0] : null;
     }
 
-    /// <summary>Writes the active objects under t, one path a line, with what they show.</summary>
+    /// <summary>Writes the shown objects under t, one path a line, with where they stand and what they show.</summary>
     static void Dump(Transform t, string path, StringBuilder screen)
     {
-        // A panel the game hides is moved off-screen (UITools.SetActive), not switched off.
-        if (!t.gameObject.activeInHierarchy || !UITools.IsActive(t)) return;
+        if (!Shown(t)) return;
         screen.Append(path);
+        Vector3 at = t.localPosition;
+        if (at != Vector3.zero)
+            screen.Append(" at=").Append(Number(at.x)).Append(',').Append(Number(at.y)).Append(at.z != 0 ? "," + Number(at.z) : "");
         UILabel label = Has<UILabel>(t);
         UISprite sprite = Has<UISprite>(t);
         UIInput input = Has<UIInput>(t);
@@ -113,6 +160,11 @@ public static class Program
         if (sprite != null) screen.Append(" sprite=").Append(sprite.spriteName);
         if (input != null) screen.Append(" input=\"").Append(input.value).Append('"');
         screen.AppendLine();
-        for (int i = 0; i < t.childCount; i++) Dump(t.GetChild(i), path + "/" + t.GetChild(i).name, screen);
+        foreach (Transform child in Children(t)) Dump(child, path + "/" + Label(child), screen);
+    }
+
+    static string Number(float value)
+    {
+        return value.ToString("0.##", CultureInfo.InvariantCulture);
     }
 }

@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 
 namespace UnityEngine
 {
@@ -109,10 +110,14 @@ namespace UnityEngine
 
     public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
 
-    // Placeholder objects: children and components appear when asked for, serialized references are filled in.
+    // Placeholder objects: children and components appear when asked for, serialized references
+    // that the editor would set (the component's own code never does) are filled in.
     static class Placeholders
     {
         static int depth;
+        static readonly Dictionary<Type, HashSet<(Module, int)>> setByCode = new Dictionary<Type, HashSet<(Module, int)>>();
+        static readonly Dictionary<short, OpCode> opCodes = typeof(OpCodes).GetFields(BindingFlags.Public | BindingFlags.Static)
+            .Select(f => (OpCode)f.GetValue(null)).ToDictionary(o => o.Value);
 
         internal static GameObject Load(string name, string text)
         {
@@ -151,10 +156,11 @@ namespace UnityEngine
             depth++;
             try
             {
+                var own = SetByCode(c.GetType());
                 foreach (var f in Engine.Fields(c.GetType(), typeof(MonoBehaviour)).Where(Engine.IsSerialized).ToList())
                 {
                     var ft = f.FieldType;
-                    if (f.GetValue(c) != null) continue;
+                    if (f.GetValue(c) != null || own.Contains((f.Module, f.MetadataToken))) continue;
                     if (ft.IsArray) f.SetValue(c, Array.CreateInstance(ft.GetElementType(), 0));
                     else if (ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>)) f.SetValue(c, Activator.CreateInstance(ft));
                     else if (ft == typeof(GameObject)) f.SetValue(c, c.transform.Find(f.Name).gameObject);
@@ -162,6 +168,37 @@ namespace UnityEngine
                 }
             }
             finally { depth--; }
+        }
+
+        // The fields (module and token) that the methods of a script's classes, their lambdas and
+        // coroutines included, store a value in.
+        static HashSet<(Module, int)> SetByCode(Type type)
+        {
+            if (setByCode.TryGetValue(type, out var set)) return set;
+            set = new HashSet<(Module, int)>();
+            const BindingFlags all = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+            for (var t = type; t != typeof(MonoBehaviour); t = t.BaseType)
+                foreach (var m in new[] { t }.Concat(t.GetNestedTypes(BindingFlags.NonPublic | BindingFlags.Public)).SelectMany(n => n.GetMethods(all)))
+                {
+                    byte[] il = m.GetMethodBody()?.GetILAsByteArray();
+                    for (int i = 0; il != null && i < il.Length;)
+                    {
+                        var op = opCodes[il[i] == 0xFE ? (short)(0xFE00 | il[i + 1]) : il[i]];
+                        i += op.Size;
+                        if (op == OpCodes.Stfld)
+                        {
+                            var f = m.Module.ResolveField(BitConverter.ToInt32(il, i), m.DeclaringType.GetGenericArguments(), m.IsGenericMethod ? m.GetGenericArguments() : null);
+                            set.Add((f.Module, f.MetadataToken));
+                        }
+                        var operand = op.OperandType;
+                        i += operand == OperandType.InlineNone ? 0
+                            : operand == OperandType.ShortInlineBrTarget || operand == OperandType.ShortInlineI || operand == OperandType.ShortInlineVar ? 1
+                            : operand == OperandType.InlineVar ? 2
+                            : operand == OperandType.InlineI8 || operand == OperandType.InlineR ? 8
+                            : operand == OperandType.InlineSwitch ? 4 + 4 * BitConverter.ToInt32(il, i) : 4;
+                    }
+                }
+            return setByCode[type] = set;
         }
     }
 }
