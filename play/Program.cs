@@ -59,7 +59,7 @@ public static class Program
         switch (parts[0])
         {
             case "wait":
-                return float.Parse(arg, System.Globalization.CultureInfo.InvariantCulture);
+                return float.Parse(arg, CultureInfo.InvariantCulture);
             case "key":
                 EngineHost.PressKey((KeyCode)Enum.Parse(typeof(KeyCode), arg, true));
                 break;
@@ -95,8 +95,9 @@ public static class Program
     static GameObject Find(string path)
     {
         Transform t = Resolve(path);
-        if (t == null || !t.gameObject.activeInHierarchy) Console.WriteLine("not found: " + path);
-        return t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+        GameObject go = t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+        if (go == null) Console.WriteLine("not found: " + path);
+        return go;
     }
 
     /// <summary>The object at a path in dump's form: a name that repeats among its siblings carries its place ("item#2").</summary>
