@@ -95,7 +95,7 @@ public static class Program
     static GameObject Find(string path)
     {
         Transform t = Resolve(path);
-        GameObject go = t != null && t.gameObject.activeInHierarchy ? t.gameObject : null;
+        GameObject go = t != null && Upwards(t).All(Shown) ? t.gameObject : null;
         if (go == null) Console.WriteLine("not found: " + path);
         return go;
     }
