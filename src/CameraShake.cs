@@ -137,7 +137,7 @@ public class CameraShake : MonoBehaviour
             delayTime = 0;
         }
 
-        shakeTimer += Time.deltaTime;
+        shakeTimer += delta;
         // sin(t / (1/f) * PI) = sin(PI f t), so one full cycle takes 2/f seconds. With frequencyX
         // 4, the X axis peaks at 0.125 s and repeats every 0.5 s.
         float dstx = Mathf.Sin((shakeTimer / XShakeTime) * Mathf.PI);

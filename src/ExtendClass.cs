@@ -42,11 +42,11 @@ public static class ExtendClass
     /// <returns></returns>
     public static T RemoveRandomItem<T>(this List<T> list)
     {
-        // The last item is returned without being removed, so the list never empties and repeated
-        // calls keep returning it.
         if (list.Count == 1)
         {
-            return list[0];
+            var last = list[0];
+            list.RemoveAt(0);
+            return last;
         }
         var index = Random.Range(0, list.Count);
         var ret = list[index];
@@ -65,7 +65,6 @@ public static class ExtendClass
         List<T> returnList = new List<T>();
         for (int i = 0; i < count; i++)
         {
-            // After the list shrinks to one item, every further pick returns that same item.
             returnList.Add(list.RemoveRandomItem());
         }
         return returnList;

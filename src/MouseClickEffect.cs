@@ -189,6 +189,7 @@ public class UIEffectCtrl : MonoBehaviour
     {
         if (obj == null)
         {
+            loading = false;
             return;
         }
         // Unity's overloaded == reports a component destroyed while the load was pending.

@@ -26,9 +26,9 @@ public class SoundManager : SingletonMono<SoundManager>
 
     public void PlayMusic(string musicName)
     {
-        // Asking for the clip already assigned returns early, so the track is neither reloaded nor
+        // Asking for the track already playing returns early, so it is neither reloaded nor
         // restarted.
-        if(_MusicAS != null && _MusicAS.clip != null && _MusicAS.clip.name.Equals(musicName))
+        if(_MusicAS != null && _MusicAS.clip != null && _MusicAS.isPlaying && _MusicAS.clip.name.Equals(musicName))
         {
             return;
         }
@@ -77,7 +77,7 @@ public class SoundManager : SingletonMono<SoundManager>
 
     public void PlayVoice(string voiceName)
     {
-        if (_VoiceAS != null && _VoiceAS.clip != null && _VoiceAS.clip.name.Equals(voiceName))
+        if (_VoiceAS != null && _VoiceAS.clip != null && _VoiceAS.isPlaying && _VoiceAS.clip.name.Equals(voiceName))
         {
             return;
         }

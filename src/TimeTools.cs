@@ -34,7 +34,7 @@ public class TimeTools
 
 	public static string GetRoughTimeStr(long timeStamp)
 	{
-		long currentTimeStamp = TimeTools.GetTimeStampByDateTime(System.DateTime.Now);
+		long currentTimeStamp = TimeTools.GetTimeStampByDateTime(System.DateTime.UtcNow);
 
 		// A timestamp in the future yields an empty string rather than a negative count.
 		if (currentTimeStamp < timeStamp)

@@ -121,7 +121,11 @@ public class VORoleDataCenter : StaticDataCenterBase
     /// </summary>
     public static void AddTemplateVO(int id, VORole dataVO)
     {
-        // Adds only when CheckHasID is false; if the index is null at that point, dict.Add throws.
+        // After Clear the index is rebuilt first, as GetTemplateVO does; before any Init it starts empty.
+        if (dict == null)
+        {
+            if (instance != null) instance.Init(); else dict = new Dictionary<int, VORole>();
+        }
         if (!CheckHasID(id))
         {
             dict.Add(id, dataVO);

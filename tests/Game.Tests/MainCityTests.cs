@@ -401,10 +401,47 @@ public class MainCityTests
         Assert.Equal("01:02:05", TimeTools.GetTimeByInt(3725));
         Assert.Equal("25:00:00", TimeTools.GetTimeByInt(90000));
         Assert.Equal("00:00:00", TimeTools.GetTimeByInt(-1));
-        long now = TimeTools.GetTimeStampByDateTime(DateTime.Now);
-        Assert.Equal("5分钟前", TimeTools.GetRoughTimeStr(now - 300));
-        Assert.Equal("2小时前", TimeTools.GetRoughTimeStr(now - 7300));
-        Assert.Equal("3天前", TimeTools.GetRoughTimeStr(now - 3 * 86400 - 5));
-        Assert.Equal("", TimeTools.GetRoughTimeStr(now + 60));
+        // A UTC timestamp's age, on a device east of UTC.
+        string zone = Environment.GetEnvironmentVariable("TZ");
+        Environment.SetEnvironmentVariable("TZ", "Asia/Shanghai");
+        TimeZoneInfo.ClearCachedData();
+        try
+        {
+            long now = TimeTools.GetTimeStampByDateTime(DateTime.UtcNow);
+            Assert.Equal("5分钟前", TimeTools.GetRoughTimeStr(now - 300));
+            Assert.Equal("2小时前", TimeTools.GetRoughTimeStr(now - 7300));
+            Assert.Equal("3天前", TimeTools.GetRoughTimeStr(now - 3 * 86400 - 5));
+            Assert.Equal("", TimeTools.GetRoughTimeStr(now + 60));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("TZ", zone);
+            TimeZoneInfo.ClearCachedData();
+        }
+    }
+
+    [Fact]
+    public void RemoveRandomRangeTakesEveryItemOnce()
+    {
+        var list = new List<int> { 1, 2, 3 };
+        Assert.Equal(new[] { 1, 2, 3 }, list.RemoveRandomRange(3).OrderBy(i => i));
+        Assert.Empty(list);
+    }
+
+    [Fact]
+    public void MusicAndVoicePlayAgainAfterTheyStop()
+    {
+        World.ToMainCity();
+        SoundManager sound = SingletonMono<SoundManager>.Instance;
+        AudioSource[] sources = sound.GetComponents<AudioSource>(); // music, effects, voice
+        for (int i = 0; i < 2; i++)
+        {
+            sound.PlayMusic("music_main_1");
+            sound.PlayVoice("voice_story_1");
+            Assert.True(EngineHost.RunUntil(() => sources[0].isPlaying && sources[2].isPlaying, 5));
+            sound.StopMusic();
+            sound.StopVoice();
+        }
+        sound.PlayMusic("music_main_1");
     }
 }
