@@ -122,6 +122,7 @@ public class LocalLanguage : SingletonMono<LocalLanguage>
 				Debug.LogError(err.ToString());
 			}
 		}
+		request.Dispose();
 	}
 
 	/// <summary>

@@ -35,11 +35,12 @@ public class Msghandler {
         // unknown id.
         if (MSGHandleMap.ContainsKey(msg.msgId) && MSGHandleMap[msg.msgId].Count > 0)
         {
-            // Count is re-read on each pass, so listeners added or removed during dispatch change
-            // this same pass.
-            for (int index = 0; index < MSGHandleMap[msg.msgId].Count; index++)
+            // A copy is walked, so listeners added or removed during dispatch count from the next
+            // message on.
+            List<MsgCallback> callbacks = new List<MsgCallback>(MSGHandleMap[msg.msgId]);
+            for (int index = 0; index < callbacks.Count; index++)
             {
-                MSGHandleMap[msg.msgId][index](msg);
+                callbacks[index](msg);
             }
         } else
         {

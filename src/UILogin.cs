@@ -143,21 +143,21 @@ public class UILogin : UIPanelBase
                 UnityEngine.Application.Quit();
             }, "TextTip4");
             Debug.LogError("登陆失败 ：" + req.error);
+            req.Dispose();
             yield break;
         }
-        // The reply must be JSON with an int code. A missing key or a parse failure throws before
-        // the try block, and then the wait indicator is not hidden.
-        JsonData jsonData = JsonMapper.ToObject<JsonData>(req.downloadHandler.text);
-        int code = (int)jsonData["code"];
-        if ((int)jsonData["code"] != 0)
-        {
-            UITools.UnShowWait();
-            Debug.LogError("登陆失败，code = " + code);
-            yield break;
-        }
-        // The finally block hides the wait indicator whether the server list parses or fails.
+        // The reply must be JSON with an int code. The finally block hides the wait indicator
+        // whether the reply parses or fails.
         try
         {
+            JsonData jsonData = JsonMapper.ToObject<JsonData>(req.downloadHandler.text);
+            int code = (int)jsonData["code"];
+            if ((int)jsonData["code"] != 0)
+            {
+                UITools.UnShowWait();
+                Debug.LogError("登陆失败，code = " + code);
+                yield break;
+            }
             ServerInfos = JsonMapper.ToObject<ServerInfo[]>(jsonData["serverlist"].ToJson());
             Singleton<PlayerManager>.Instance.SetPlayerID((long)jsonData["playerid"]);
             Singleton<PlayerManager>.Instance.SetToken((string)jsonData["token"]);
@@ -172,10 +172,12 @@ public class UILogin : UIPanelBase
         catch (Exception ex)
         {
             Debug.LogError("[login error] " + ex);
+            UITools.ShowTextTip("TextTip1");
         }
         finally
         {
             UITools.UnShowWait();
+            req.Dispose();
         }
     }
 
@@ -234,8 +236,8 @@ public class UILogin : UIPanelBase
 
     private void ConnectSocket()
     {
-        // Adds another handler on every connect, so connecting more than once stacks
-        // GameManager.SocketErr.
+        // Taken off first, so connecting more than once keeps one GameManager.SocketErr.
+        SocketMgr.Instance.NetErrorFunc -= GameManager.Instance.SocketErr;
         SocketMgr.Instance.NetErrorFunc += GameManager.Instance.SocketErr;
         SocketMgr.Instance.ConnectNet();
     }
@@ -322,6 +324,7 @@ public class UILogin : UIPanelBase
         }
         UITools.UnShowWait();
         AnnounceManager.ReceiveAnnounceData(req.downloadHandler.text);
+        req.Dispose();
         SingletonMono<UIManager>.Instance.ShowPanel("UIAnnounce");
     }
 }

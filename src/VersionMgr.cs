@@ -84,7 +84,7 @@ public class VersionMgr : SingletonMono<VersionMgr>
 
         #region warning(Debug)
         LoadingCtroller.SetProgress(60, 90);
-        StartCoroutine(LoadServerVersion());
+        yield return StartCoroutine(LoadServerVersion());
         //将大版本强行更新
         if (isForceNewVersion)
         {
@@ -102,9 +102,11 @@ public class VersionMgr : SingletonMono<VersionMgr>
         if (webRequest.isHttpError || webRequest.isNetworkError || webRequest.downloadHandler == null)
         {
             Debug.LogError(webRequest.url + "===" + webRequest.error);
+            webRequest.Dispose();
             yield break;
         }
         var rawJsString = webRequest.downloadHandler.text;
+        webRequest.Dispose();
         if (string.IsNullOrEmpty(rawJsString))
         {
             Debug.LogError("[VersionMgr] load version.conf failed!");
@@ -181,6 +183,7 @@ public class VersionMgr : SingletonMono<VersionMgr>
             yield return httpRequest.SendWebRequest();
             if (!string.IsNullOrEmpty(httpRequest.error) || string.IsNullOrEmpty(httpRequest.downloadHandler.text))
             {
+                httpRequest.Dispose();
                 isDownloadSuccess = false;
                 yield break;
             }
@@ -188,6 +191,7 @@ public class VersionMgr : SingletonMono<VersionMgr>
 
 		#region warning（Debug MyEmu-Test）
 		string raw = httpRequest.downloadHandler.text;
+		httpRequest.Dispose();
 		patchServer = JsonMapper.ToObject<PatchList>(raw);
 		UpdateType result = CheckUpdateType(patchServer.resVersion);
 		if (result == UpdateType.Force)
@@ -306,6 +310,10 @@ public class VersionMgr : SingletonMono<VersionMgr>
                         ModifyCachedPatchList(ref cachePatch, pathObjs[index]);
                         downloadSize += www.downloadHandler.data.Length;
                     }
+                    else
+                    {
+                        allLoaded = false;
+                    }
                 }));
                 while (mCurWwwCount >= MAXWWWCOUNT)
                 {
@@ -341,6 +349,7 @@ public class VersionMgr : SingletonMono<VersionMgr>
         {
             del(www, index);
         }
+        www.Dispose();
     }
 
     // 保存到文件
@@ -385,10 +394,12 @@ public class VersionMgr : SingletonMono<VersionMgr>
             {
                 System.IO.File.Delete(target_path);
             }
-            System.IO.FileStream fs = System.IO.File.Create(target_path);
-            fs.Write(bytes, 0, bytes.Length);
-            fs.Flush();
-            fs.Close();
+            using (System.IO.FileStream fs = System.IO.File.Create(target_path))
+            {
+                fs.Write(bytes, 0, bytes.Length);
+                fs.Flush();
+                fs.Close();
+            }
             return true;
         }
         catch (Exception e)
@@ -519,7 +530,7 @@ public class VersionMgr : SingletonMono<VersionMgr>
             {
                 return UpdateType.Normal;
             }
-            else if (bigVersion < serverBigVersion || middleVersion < serverMidVersion)
+            else if (bigVersion < serverBigVersion || (bigVersion == serverBigVersion && middleVersion < serverMidVersion))
             {
                 return UpdateType.Force;
             }

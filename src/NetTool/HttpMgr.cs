@@ -59,6 +59,7 @@ namespace NetTool
                 {
                     errInfo = "连接超时! 请检查您的网络。";
                 }
+                UITools.ShowTextTip(errInfo);
             }
             else
             {
@@ -130,6 +131,7 @@ namespace NetTool
                     }
                 }
             }
+            download.Dispose();
         }
 
         void AnalyticalMsg(short cmd, MemoryStream memStream)

@@ -25,17 +25,20 @@ namespace NetTool
         
         public void Update()
         {
-            while (msglist.Count > 0)
+            lock (msglist)
             {
-
-                if (msglist[0].serialNum > 0)
+                while (msglist.Count > 0)
                 {
-                    RemoveMsgForWait(msglist[0].serialNum);
+
+                    if (msglist[0].serialNum > 0)
+                    {
+                        RemoveMsgForWait(msglist[0].serialNum);
+                    }
+
+
+                    Msghandler.HandleMsg(msglist[0]);
+                    msglist.Remove(msglist[0]);
                 }
-
-
-                Msghandler.HandleMsg(msglist[0]);
-                msglist.Remove(msglist[0]);
             }
             UpdatePong();
             UpdateSocketState();

@@ -350,6 +350,10 @@ namespace NetTool
                     m_hReceiveThread = null;
                 }
             }
+            else if (clientSocket != null)
+            {
+                clientSocket.Close();
+            }
 
             m_bConected = false;
             clientSocket = null;

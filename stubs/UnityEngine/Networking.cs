@@ -117,7 +117,7 @@ namespace UnityEngine.Networking
 
 namespace UnityEngine
 {
-    public class WWW : CustomYieldInstruction
+    public class WWW : CustomYieldInstruction, IDisposable
     {
         Networking.Http.Result result;
 
@@ -132,6 +132,7 @@ namespace UnityEngine
         public string error => result?.error;
         public byte[] bytes => result?.data ?? new byte[0];
         public Dictionary<string, string> responseHeaders => result?.headers ?? new Dictionary<string, string>();
+        public void Dispose() { }
     }
 
     public class WWWForm

@@ -270,11 +270,15 @@ public class MainCityTests
         go.AddComponent<HttpMgr>().requestNew(12, new MemoryStream(new NetCGRecvPower { Index = 2 }.ToByteArray()));
         EngineHost.RunUntil(() => receiver.msg != null, 5);
         http.Stop();
-        Object.Destroy(go);
 
         Assert.Equal("7", served.Result);
         Assert.Equal(12, receiver.msg.msgId);
         Assert.Equal(2, NetCGRecvPower.Parser.ParseFrom(receiver.msg.msgBody).Index);
+
+        // With the server gone, the player is told.
+        go.GetComponent<HttpMgr>().requestNew(12, new MemoryStream());
+        Assert.True(EngineHost.RunUntil(() => World.Find("UITemplate/UITip").GetComponentsInChildren<TextTipItem>().Any(t => t.label.text == "连接失败! 请检查您的网络。"), 5));
+        Object.Destroy(go);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Reflection;
+using System.Threading;
 using NetTool;
 using UnityEngine;
 using Xunit;
@@ -41,6 +42,34 @@ public class NetTests
         Assert.True(join.Role);
         Assert.Equal(1234, join.ServerTime);
         Assert.Equal(99, NetGCJoinGame.Parser.ParseFrom(got[1].msgBody).ServerTime);
+    }
+
+    [Fact]
+    public void AListenerThatRemovesItselfLeavesTheNextOneItsMessage()
+    {
+        var got = new List<string>();
+        MsgCallback once = null, other = m => got.Add("other");
+        once = m => { got.Add("once"); Msghandler.RemoveListener(2, once); };
+        Msghandler.RegisterListener(2, once);
+        Msghandler.RegisterListener(2, other);
+        Msghandler.HandleMsg(new MsgRespond { msgId = 2 });
+        Msghandler.HandleMsg(new MsgRespond { msgId = 2 });
+        Msghandler.RemoveListener(2, other);
+        Assert.Equal(new[] { "once", "other", "other" }, got);
+    }
+
+    [Fact]
+    public void MessagesQueuedByTheSocketThreadAllReachTheirListener()
+    {
+        int got = 0;
+        MsgCallback listener = m => got++;
+        Msghandler.RegisterListener(2, listener);
+        var socket = new Thread(() => { for (int i = 0; i < 100000; i++) NetAgentBase.Instance.AnalyticalMsg(2, 0, new byte[0]); });
+        socket.Start();
+        while (socket.IsAlive) NetAgentBase.Instance.Update();
+        NetAgentBase.Instance.Update();
+        Msghandler.RemoveListener(2, listener);
+        Assert.Equal(100000, got);
     }
 
     [Fact]

@@ -51,6 +51,7 @@ public class StartUpTests
         Version.StartCoroutine(Version.CheckVersion());
         EngineHost.RunUntil(() => Version.isDownloadSuccess || Version.isForceNewVersion || World.Shown(UIName.UINotice), 60);
         Assert.Equal(outcome == "force", Version.isForceNewVersion);
+        if (outcome == "force") Assert.True(EngineHost.RunUntil(() => { lock (EngineHost.Log) return EngineHost.Log.Contains("Error: [VersionMgr] 更新安装包版本"); }, 5));
         Assert.Equal(outcome == "notice", World.Shown(UIName.UINotice));
         if (outcome == "notice")
         {
@@ -59,6 +60,34 @@ public class StartUpTests
             Assert.Contains(hash, EpicPrefs.GetString("patchlist"));
         }
         Assert.Equal(outcome != "force", Version.isDownloadSuccess);
+    }
+
+    [Fact]
+    public void APatchFileThatCannotBeSavedLeavesTheDownloadUnfinished()
+    {
+        World.ToLogin();
+        PatchList cached = JsonMapper.ToObject<PatchList>(new WebClient().DownloadString("http://127.0.0.1:8080/patch/android/"));
+        cached.patchObjs[0].fileHash = "stale";
+        EpicPrefs.SetString("patchlist", JsonMapper.ToJson(cached));
+        string file = ResPath.persistentURL + "/" + cached.patchObjs[0].filePath;
+        byte[] saved = File.ReadAllBytes(file);
+        File.Delete(file);
+        Directory.CreateDirectory(file);
+        try
+        {
+            Version.isDownloadSuccess = false;
+            Version.StartCoroutine(Version.CheckVersion());
+            EngineHost.RunUntil(() => World.Shown(UIName.UINotice), 60);
+            UICamera.Click(GameObject.Find("UI Root/Camera/UINotice/sure"));
+            EngineHost.Run(1);
+            Assert.False(Version.isDownloadSuccess);
+            Assert.Contains("stale", EpicPrefs.GetString("patchlist"));
+        }
+        finally
+        {
+            Directory.Delete(file);
+            File.WriteAllBytes(file, saved);
+        }
     }
 
     [Fact]
