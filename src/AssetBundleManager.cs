@@ -111,7 +111,7 @@ public class AssetBundleManager : MonoBehaviour
         // Make sure all dependencies are loaded
         for (int i = 0; i < dependencies.Length; i++)
         {
-            if (m_DownloadingErrors.TryGetValue(assetBundleName, out error))
+            if (m_DownloadingErrors.TryGetValue(dependencies[i], out error))
                 return null;
 
             // Wait all the dependent assetBundles being loaded.
@@ -464,6 +464,14 @@ public class AssetBundleManager : MonoBehaviour
     static protected Object LoadAssetBundleInternalSync(string assetBundleName, string assetName, bool isLoadingAssetBundleManifest)
     {
         LoadedAssetBundle bundle = null;
+        // A bundle still loading asynchronously is taken over with its references, since the same
+        // file cannot be opened twice.
+        LoadingWWWCounting loading;
+        if (m_DownloadingWWWs.TryGetValue(assetBundleName, out loading) && loading.www.assetBundle != null)
+        {
+            m_LoadedAssetBundles.Add(assetBundleName, new LoadedAssetBundle(loading.www.assetBundle, loading.refCount));
+            m_DownloadingWWWs.Remove(assetBundleName);
+        }
         m_LoadedAssetBundles.TryGetValue(assetBundleName, out bundle);
         if (bundle != null)
         {

@@ -25,12 +25,12 @@ public class AtlasConfigManager : Singleton<AtlasConfigManager>
             string spriteName = reader.ReadString();
             string assetbundlename = reader.ReadString();
 
-            if (string.IsNullOrEmpty(spriteName) || string.IsNullOrEmpty(assetbundlename))
+            // A sprite name that appears again keeps its first atlas.
+            if (string.IsNullOrEmpty(spriteName) || string.IsNullOrEmpty(assetbundlename) || _StringValues.ContainsKey(spriteName))
             {
                 continue;
             }
 
-            // A sprite name that appears twice makes Add throw and stops the load.
             _StringValues.Add(spriteName, assetbundlename);
 
             List<string> infos = null;

@@ -48,6 +48,7 @@ public class BaseLoader : MonoBehaviour
 
         if (request == null || !request.IsDone())
         {
+            AssetBundleManager.UnloadAssetBundle(assetBundleName);
             if (func != null)
                 func(null);
             yield break;
@@ -76,6 +77,7 @@ public class BaseLoader : MonoBehaviour
             }
             else
             {
+                AssetBundleManager.UnloadAssetBundle(assetBundleName);
                 if (func != null)
                     func(null);
             }

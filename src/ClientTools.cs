@@ -603,15 +603,13 @@ public static class ClientTools
                 }
                 // Shown even if either texture failed to load.
                 mono.gameObject.SetActive(true);
+                if (del != null)
+                {
+                    del();
+                }
             });
         }
         );
-        // The callback runs right after the loads start, not after they finish, so the textures
-        // may not be set yet.
-        if (del != null)
-        {
-            del();
-        }
     }
 
     public static void DarkUITexture(UITexture mono, bool isDrak)

@@ -137,7 +137,10 @@ public class SceneRoot : MonoBehaviour {
     public void PlayShadeForward(float duration , bool pingPong)
     {
         shadeMask.PlayForward(duration, delegate() {
-            PlayShadeReverse(duration);
+            if (pingPong)
+            {
+                PlayShadeReverse(duration);
+            }
         });
     }
 

@@ -100,8 +100,12 @@ public class UILoading : UIPanelBase
         if (from < to)
         {
             // Moves a fifth of the remaining gap each frame: 0 to 100 goes 20, 36, 48.8 and so on.
-            // It gets close to the target but does not land exactly on it through this step.
+            // Within a point of the target it lands on it.
             from += (to - from) / 5;
+            if (to - from < 1)
+            {
+                from = to;
+            }
         }
 
         SetProgress(from);

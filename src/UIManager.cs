@@ -216,11 +216,11 @@ public class UIManager : SingletonMono<UIManager>
 	private void Update()
 	{
 		// Escape targets the top of the stack, or the panel below it when the top is an attached
-		// panel; with only an attached panel in the stack, index Count - 2 is -1 and throws.
+		// panel and one is below it.
 		if (Input.GetKeyDown(KeyCode.Escape) && this.stackPanelList.Count > 0)
 		{
 			UIPanelBase uipanelBase = this.stackPanelList[this.stackPanelList.Count - 1];
-			if (uipanelBase.myModule.isAttach)
+			if (uipanelBase.myModule.isAttach && this.stackPanelList.Count > 1)
 			{
 				uipanelBase = this.stackPanelList[this.stackPanelList.Count - 2];
 			}
@@ -378,7 +378,15 @@ public class UIManager : SingletonMono<UIManager>
 			}
 			// The parameters are held under the panel name until OnPrefabLoaded takes them.
 			_LoadingPanel.Add(panel, paramsList);
-			SingletonMono<ResourceManager>.Instance.LoadPrefab(string.Format("{0}{1}", "uiprefab/", panel), panel, OnPrefabLoaded);
+			SingletonMono<ResourceManager>.Instance.LoadPrefab(string.Format("{0}{1}", "uiprefab/", panel), panel, obj =>
+			{
+				// A failed load leaves no entry behind, so a later request tries again.
+				if (!obj)
+				{
+					_LoadingPanel.Remove(panel);
+				}
+				OnPrefabLoaded(obj);
+			});
 		}
 	}
 
@@ -414,7 +422,14 @@ public class UIManager : SingletonMono<UIManager>
 				uiPanelBase = (go.AddComponent(panle._Component) as UIPanelBase);
 			}
 		}
-		// If the module has no component type, uiPanelBase stays null and this line throws.
+		// A module with no component type opens nothing; the instance goes and a later request loads again.
+		if (uiPanelBase == null)
+		{
+			UnityEngine.Debug.LogError("[GameUIManager.OnPrefabLoaded] no panel script for " + name);
+			_LoadingPanel.Remove(name);
+			Destroy(go);
+			return;
+		}
 		uiPanelBase.myModule = panle;
 		object[] param = null;
 		_LoadingPanel.TryGetValue(name, out param);
@@ -487,9 +502,13 @@ public class UIManager : SingletonMono<UIManager>
 		}
 		else
 		{
-			// The synchronous load goes through the same OnPrefabLoaded path, with no queued
-			// parameters, so OnShow gets null.
+			// The synchronous load goes through the same OnPrefabLoaded path, which takes the
+			// parameters queued under the panel name.
 			UnityEngine.Object obj = SingletonMono<ResourceManager>.Instance.LoadSync(string.Format("{0}{1}", "uiprefab/", panel), panel, null, true) as UnityEngine.Object;
+			if (obj)
+			{
+				_LoadingPanel[panel] = paramsList;
+			}
 			OnPrefabLoaded(obj);
 			return GetWindow(panel);
 		}

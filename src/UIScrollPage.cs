@@ -408,6 +408,7 @@ public class UIScrollPage : MonoBehaviour {
             return;
         }
 
+        tabFg.gameObject.SetActive(true);
         tabFg.transform.localPosition = mTabs[mCurPageIndex].localPosition;
     }
 

@@ -66,6 +66,7 @@ public class UISpriteCtrl : MonoBehaviour {
         try {
             GameObject go = assetObj as GameObject;
             if (go == null) {
+                SingletonMono<ResourceManager>.Instance.UnloadAssetBundle("atlas/" + atlasName, 1);
                 return;
             }
 
@@ -77,10 +78,11 @@ public class UISpriteCtrl : MonoBehaviour {
             if (tAssetWatcher == null) {
                 tAssetWatcher = gameObject.AddComponent<AssetWatcher>();
             }
-            tAssetWatcher.AddRef("atlas/" + tUIAtlas);
+            tAssetWatcher.AddRef("atlas/" + atlasName);
         }
         catch (Exception tException) {
             Debug.LogError("load atlas failed : " + atlasName + " with error: " + tException);
+            SingletonMono<ResourceManager>.Instance.UnloadAssetBundle("atlas/" + atlasName, 1);
         }
     }
 }

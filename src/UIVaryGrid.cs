@@ -84,14 +84,14 @@ public class UIVaryGrid : MonoBehaviour
         if (direction == Arrangement.Horizontal) {
             if (oneLineCount == 0) {
                 // Row count across the drag direction comes from the clip height, e.g. 650 / 200
-                // floors to 3.
-                oneLineCount = Mathf.FloorToInt(scrollview.panel.finalClipRegion.w / cellHeight);   // 判断竖直方向最大个数
+                // floors to 3; at least one row.
+                oneLineCount = Mathf.Max(1, Mathf.FloorToInt(scrollview.panel.finalClipRegion.w / cellHeight));   // 判断竖直方向最大个数
             }
             lineCount = Mathf.CeilToInt(scrollview.panel.finalClipRegion.z / cellWidth) + 2;        // 判断每列需要几个item
         }
         else {
             if (oneLineCount == 0) {
-                oneLineCount = Mathf.FloorToInt(scrollview.panel.finalClipRegion.z / cellWidth);    // 判断水平方向最大个数
+                oneLineCount = Mathf.Max(1, Mathf.FloorToInt(scrollview.panel.finalClipRegion.z / cellWidth));    // 判断水平方向最大个数
             }
             lineCount = Mathf.CeilToInt(scrollview.panel.finalClipRegion.w / cellHeight) + 2;       // 判断每行需要几个item
         }

@@ -1,3 +1,5 @@
+using System.Collections.Generic;
+using System.Linq;
 using Google.Protobuf;
 using NetTool;
 using PBMessage;
@@ -54,6 +56,23 @@ public class ChapterTests
         OpenChapter(10101);
         Assert.False(World.Shown(UIName.UISupperzzle));
         Close();
+    }
+
+    [Fact]
+    public void ATabGridLowerThanItsCellsStillShowsOneRow()
+    {
+        var view = new GameObject("view");
+        view.AddComponent<UIScrollView>();
+        UIVaryGrid grid = new GameObject("grid").AddComponent<UIVaryGrid>();
+        grid.transform.parent = view.transform;
+        grid.direction = Arrangement.Horizontal;
+        grid.cellHeight = Screen.height + 1;
+        GameObject tab = new GameObject("tab").AddComponent<UIVaryGridItem>().gameObject;
+        grid.SetInfoList(new List<int> { 1, 2, 3 }, tab);
+        Assert.Equal(new[] { 0, 1, 2 }, grid.itemList.Select(i => i.dataIndex));
+        Assert.Equal(new Vector3(2 * grid.cellWidth, 0, 0), grid.itemList[2].transform.localPosition);
+        Object.Destroy(view);
+        Object.Destroy(tab);
     }
 
     [Fact]

@@ -221,6 +221,35 @@ public class MainCityTests
 
         UI.ShowPanel("UISelectServer", new object[] { servers.Take(1).ToArray(), (SelectServerDelegate)(s => chosen = s) });
         Assert.Single(World.Find("UISelectServer/ScrollView/Grid").GetComponentsInChildren<UISelectServerItem>());
+
+        // Unloaded, then opened synchronously: the same rows.
+        UI.RemovePanel("UISelectServer");
+        EngineHost.Frame(1 / 30f);
+        UI.ShowPanelSync("UISelectServer", new object[] { servers, (SelectServerDelegate)(s => chosen = s) });
+        Assert.Equal(2, World.Find("UISelectServer/ScrollView/Grid").GetComponentsInChildren<UISelectServerItem>().Length);
+        UI.ClosePanel("UISelectServer");
+    }
+
+    [Fact]
+    public void APanelWithoutItsScriptOpensNothingAndLoadsAgainLater()
+    {
+        World.ToMainCity();
+        UI.RemovePanel("UISelectServer");
+        PanelModule module = Singleton<PanelManager>.Instance.GetPanleModuleData("UISelectServer");
+        Type script = module._Component;
+        module._Component = null;
+        try
+        {
+            UI.ShowPanel("UISelectServer");
+            EngineHost.Run(0.5f);
+            Assert.Null(UI.GetWindow("UISelectServer"));
+        }
+        finally
+        {
+            module._Component = script;
+        }
+        UI.ShowPanel("UISelectServer", new object[] { new ServerInfo[0], (SelectServerDelegate)(s => { }) });
+        Assert.True(EngineHost.RunUntil(() => World.Shown("UISelectServer"), 5));
         UI.ClosePanel("UISelectServer");
     }
 

@@ -1,9 +1,13 @@
+using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using System.Reflection;
 using LitJson;
 using UnityEngine;
 using Xunit;
+using Object = UnityEngine.Object;
 
 public class StartUpTests
 {
@@ -128,6 +132,59 @@ public class StartUpTests
         Assert.Equal(held, Count("tex_cg_story_1"));
         // At no reference the bundle goes, with what it gave.
         Assert.Equal(held == 0, texture == null);
+
+        // Taken synchronously while it still loads: one bundle, with both references.
+        held = Count("hero/hero_1");
+        Resource.LoadAsset<GameObject>("hero/hero_1", "hero_1", null);
+        Assert.NotNull(Resource.LoadSync("hero/hero_1", "hero_1"));
+        Assert.True(EngineHost.RunUntil(() => !AssetBundleManager.IsLoadingAssets(), 30));
+        Assert.Equal(held + 2, Count("hero/hero_1"));
+        Resource.UnloadAssetBundle("hero/hero_1", 2);
+    }
+
+    [Fact]
+    public void ALoadWaitsForItsDependenciesAndEndsWhenOneFails()
+    {
+        World.ToLogin();
+        FieldInfo field = typeof(AssetBundleManager).GetField("m_AssetBundleManifest", BindingFlags.NonPublic | BindingFlags.Static);
+        object shipped = field.GetValue(null);
+        AssetBundleManager.AssetBundleManifestObject = (AssetBundleManifest)Activator.CreateInstance(typeof(AssetBundleManifest),
+            BindingFlags.NonPublic | BindingFlags.Instance, null, new object[] { "tex_bg_story_2: missing" }, null);
+        AssetBundleLoadAssetOperation load = AssetBundleManager.LoadAssetAsync("tex_bg_story_2", "tex_bg_story_2", typeof(Texture));
+        AssetBundleManager.AssetBundleManifestObject = (AssetBundleManifest)shipped;
+        Assert.True(EngineHost.RunUntil(load.IsDone, 5));
+        Assert.Null(load.GetAsset<Texture>());
+        AssetBundleManager.UnloadAssetBundle("tex_bg_story_2");
+        ((IDictionary)typeof(AssetBundleManager).GetField("m_Dependencies", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Remove("tex_bg_story_2");
+    }
+
+    [Fact]
+    public void AnAttachedTextureCallsBackOnceShown()
+    {
+        World.ToLogin();
+        UITexture body = new GameObject("body").AddComponent<UITexture>();
+        bool shown = false;
+        ClientTools.AttachUITexture(body, "roleart/art_role_2", "art_role_2", false, () => shown = body.gameObject.activeSelf && body.material.GetTexture("_AlphaTex") != null);
+        Assert.True(EngineHost.RunUntil(() => shown, 5));
+        Object.Destroy(body.gameObject);
+        Resource.UnloadAssetBundle("roleart/art_role_2", 2);
+    }
+
+    [Fact]
+    public void ASpritesAtlasIsReleasedWithIt()
+    {
+        World.ToLogin();
+        int held = Count("atlas/atlas_chinesesimplified");
+        var go = new GameObject("sprite");
+        go.SetActive(false);
+        go.AddComponent<UISprite>();
+        go.AddComponent<UISpriteCtrl>().atlasName = "atlas_chinesesimplified";
+        go.SetActive(true);
+        Assert.Equal("atlas_chinesesimplified", go.GetComponent<UISprite>().atlas.name);
+        Assert.Equal(held + 1, Count("atlas/atlas_chinesesimplified"));
+        Object.Destroy(go);
+        EngineHost.Run(0.1f);
+        Assert.Equal(held, Count("atlas/atlas_chinesesimplified"));
     }
 
     [Fact]
