@@ -50,9 +50,11 @@ public class UIAnnounce : UIPanelBase
             AnnounceTabData tabData = announceData.announceTabs[i];
             ExtendClass.LocalText(tab.GetComponentInChildren<UILabel>(), tabData.tab);
             tab.onClick.Add(new EventDelegate(delegate { ShowTabContent(tabData); }));
-            // Adds the tab again even if it came from the cache, so the list can hold duplicates
-            // across shows.
-            tabList.Add(tab);
+            // A tab taken from the cache is already listed.
+            if (!tabList.Contains(tab))
+            {
+                tabList.Add(tab);
+            }
         }
 
         // 选中第一个并默认content

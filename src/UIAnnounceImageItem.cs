@@ -53,9 +53,8 @@ public class UIAnnounceImageItem : MonoBehaviour
         // The outer widget always takes the full three-column width so items line up.
         GetComponent<UIWidget>().width = imageWeight * 3 + distance * 4;
 
-        // Returns the background height without the 68 title band, while the outer widget includes
-        // it.
-        return height;
+        // Returns the outer widget's height, with the 68 title band, as the text item does.
+        return height + toTopHeight;
     }
 
     // 行数，图片数：row=Mathf.CeilToInt(num/3f)

@@ -39,7 +39,7 @@ public class UIAnnounceTextItem : MonoBehaviour
         int itemHeight = contentBgHeight + toTopHeight;
         GetComponent<UIWidget>().height = itemHeight;
 
-        // Includes the 68 title band, while the image item returns its height without it.
+        // Includes the 68 title band, as the image item's height does.
         return itemHeight;
     }
 }

@@ -99,6 +99,8 @@ public class UIJigsaw : UIPanelBase
 
     void OnClickGameStartBtn(GameObject go)
     {
+        // A second tap during the scale-out starts the countdown over instead of running two.
+        this.StopAllCoroutines();
         StartCoroutine(StartCountDown());
     }
 

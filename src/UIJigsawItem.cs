@@ -68,7 +68,7 @@ public class UIJigsawItem : MonoBehaviour
 
     void OnDragItem(GameObject go, Vector2 vec)
     {
-        this.transform.localPosition = vec;
+        this.transform.localPosition += (Vector3)vec;
     }
 
     void OnPressItem(GameObject go, bool isPress)

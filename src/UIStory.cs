@@ -114,7 +114,7 @@ public class UIStory : UIPanelBase
         EpicPrefs.SetFloat(PlayerStoryAutoPlaySpeedKey, _PlaySpeed, false);
 
         //设置回真实播放速度
-        SingletonMono<SoundManager>.Instance.SetVoiceSpeed(_PlaySpeed);
+        SingletonMono<SoundManager>.Instance.SetVoiceSpeed(1f);
 
         DynamicDataHander.UnRegister(DataType.ClickStoryEvent, OnClickStoryEvent);
         DynamicDataHander.UnRegister(DataType.OnGetTouchStoryEvent, OnGetStoryEventResult);
@@ -186,6 +186,7 @@ public class UIStory : UIPanelBase
         // The time scale also speeds up tweens and the auto-play wait, so the whole screen runs at
         // the chosen speed.
         Time.timeScale = _PlaySpeed;
+        SingletonMono<SoundManager>.Instance.SetVoiceSpeed(_PlaySpeed);
 
         _View.UIStory_caption_UIPanel.gameObject.SetActive(false);
         _View.UIStory_story_Transform.gameObject.SetActive(false);
@@ -684,9 +685,8 @@ public class UIStory : UIPanelBase
         List<Vector2> posList = ClientTools.SwithToVector2list(_VOStory.bubblePos, ';', ',');
         List<string> resList = ClientTools.SwithToString(_VOStory.bubbleRes, ';');
 
-        // This entry needs at least as many positions as resources. Otherwise no bubbles are shown
-        // at all.
-        if (posList.Count < resList.Count)
+        // This entry needs as many positions as resources. Otherwise no bubbles are shown at all.
+        if (posList.Count != resList.Count)
         {
             Debug.LogError("剧情泡泡位置数量和资源数量不符");
             return;
@@ -767,8 +767,8 @@ public class UIStory : UIPanelBase
     private void SetRoleMove(UIStoryRoleAvatar role, StoryRolePos pos, StoryRoleMoveType moveType)
     {
         UITweener t = null;
-        // Insitu has no tween, so the finish delegate runs at once and lowers the count right
-        // away.
+        // Insitu has no tween, so its count is taken back at once; EnterRoleMoveState starts the
+        // dialogue once every role is set.
         if (moveType == StoryRoleMoveType.Insitu)
         {
             role.transform.localPosition = GetRolePosVec(pos);
@@ -840,7 +840,7 @@ public class UIStory : UIPanelBase
         }
         else
         {
-            _RoleMoveFinishDel.Execute();
+            _MoveRoleCount--;
         }
     }
 
@@ -1005,7 +1005,8 @@ public class UIStory : UIPanelBase
         if (!_IsAutoPlay)
         {
             _IsAutoPlay = true;
-            if (_IsContentFinished)
+            // An entry with events keeps waiting for the player's choice.
+            if (_IsContentFinished && string.IsNullOrEmpty(_VOStory.Events))
             {
                 StopAllCoroutines();
                 StartCoroutine(AutoPlayNextStory());

@@ -127,9 +127,10 @@ public class UIVitalityItem : MonoBehaviour
 
         string noText = string.Format(LocalLanguage.Get("UILabel6"), discTime / 60, riseVal);
         leftTimeTip.text = noText;
-        // Remaining refills after the next one take discTime each: e.g. 10 missing, 5 per refill,
-        // discTime 300, 120 left gives (2-1)*300+120 = 420. riseVal of 0 would divide by zero.
-        int totleTime = (changeNum / riseVal - 1) * discTime + leftTime;
+        // Remaining refills after the next one take discTime each, a part refill counting whole:
+        // e.g. 11 missing, 5 per refill, discTime 300, 120 left gives (3-1)*300+120 = 720. riseVal
+        // of 0 would divide by zero.
+        int totleTime = ((changeNum + riseVal - 1) / riseVal - 1) * discTime + leftTime;
         string totalPowerTime = string.Format("{0}  [{1}]{2}", LocalLanguage.Get("UILabel4"), "99FF99", TimeTools.GetTimeByInt(totleTime));
         totalTimeLbl.text = totalPowerTime;
     }

@@ -7,14 +7,14 @@ public class JigsawTests
     static Transform Panel => SingletonMono<UIManager>.Instance.GetWindow("UISupperzzle").transform;
 
     /// <summary>Level 10102 entered as the chapter's reply does, its opening dialogue over, start clicked, the countdown run.</summary>
-    static UIJigsawItem[] Start()
+    static UIJigsawItem[] Start(int taps = 1)
     {
         World.ToMainCity();
         ChapterLevelController.Instance.EnterChapterLevel(1, 10102);
         EngineHost.RunUntil(() => World.Shown("UIMiniStory"), 10);
         ChapterLevelController.Instance.ExitStory(2001);
         EngineHost.RunUntil(() => World.Shown("UISupperzzle"), 10);
-        UICamera.Click(Panel.Find("start/startBtn").gameObject);
+        for (int i = 0; i < taps; i++, EngineHost.Frame(0.1f)) UICamera.Click(Panel.Find("start/startBtn").gameObject);
         EngineHost.RunUntil(() => Panel.Find("top/timeBg").gameObject.activeSelf, 10);
         return Panel.Find("grid").GetComponentsInChildren<UIJigsawItem>().Where(t => t.gameObject.activeSelf).ToArray();
     }
@@ -34,6 +34,27 @@ public class JigsawTests
         Assert.Equal(9, tiles.Length);
         Assert.All(tiles, t => Assert.Equal(Slot(t), t.GetPos()));
         Assert.All(tiles, t => Assert.NotEqual(t.GetIndex(), t.GetPos()));
+    }
+
+    [Fact]
+    public void ASecondTapOnStartRunsOneCountdown()
+    {
+        UIJigsawItem[] tiles = Start(2);
+        int[] layout = tiles.Select(t => t.GetPos()).ToArray();
+        EngineHost.Run(0.5f);
+        Assert.Equal(9, tiles.Length);
+        Assert.Equal(layout, tiles.Select(t => t.GetPos()));
+    }
+
+    [Fact]
+    public void ADraggedTileFollowsThePointer()
+    {
+        UIJigsawItem tile = Start()[0];
+        Vector3 from = tile.transform.localPosition;
+        UIEventListener drag = UIEventListener.Get(tile.gameObject);
+        drag.onDrag(tile.gameObject, new Vector2(5, -2));
+        drag.onDrag(tile.gameObject, new Vector2(5, -2));
+        Assert.Equal(from + new Vector3(10, -4, 0), tile.transform.localPosition);
     }
 
     [Fact]

@@ -167,6 +167,13 @@ public class MainCityTests
         Assert.Equal("每5分钟恢复1点体力", Text(vitality, "vitalityTimer/time/tips"));
         Assert.Matches(@"^下一点恢复：  \[99FF99\]00:0(2:00|1:59)$", Text(vitality, "vitalityTimer/time/nextTime"));
         Assert.Matches(@"^全部恢复：  \[99FF99\]00:4(7:00|6:59)$", Text(vitality, "vitalityTimer/time/totalTime"));
+        // At 20 a refill, the 10 missing come back with the next one.
+        VOConstant perRefill = VOConstantDataCenter.GetTemplateVO(6, true);
+        int rise = perRefill.ConstantValueInt;
+        perRefill.ConstantValueInt = 20;
+        EngineHost.Run(0.3f);
+        perRefill.ConstantValueInt = rise;
+        Assert.Matches(@"^全部恢复：  \[99FF99\]00:0(2:00|1:59)$", Text(vitality, "vitalityTimer/time/totalTime"));
         UICamera.Click(vitality);
         Assert.False(ClientTools.GetChild(vitality, "vitalityTimer").activeSelf);
         PlayerMgrHandler.SendFlushPlayerPower();
@@ -178,6 +185,18 @@ public class MainCityTests
         Assert.Equal("欢迎来到测试服。", Text(World.Find("UIAnnounce/content"), "UIAnnounceTextItem/content/contentLabel"));
         UICamera.Click(World.Find("UIAnnounce/top/closeBtn"));
         Assert.False(World.Shown(UIName.UIAnnounce));
+
+        // A notice after an image notice starts below the image's title band and art.
+        AnnounceManager.ReceiveAnnounceData("{\"announces\":[{\"language\":\"chinesesimplified\",\"announceTabs\":[{\"tab\":\"活动\",\"announceNotices\":["
+            + "{\"title\":\"图\",\"content\":\"tex_an_1\",\"type\":2},{\"title\":\"字\",\"content\":\"说明\",\"type\":1}]}]}]}");
+        UICamera.Click(World.Find("UITopCoin/grid/announce/icon"));
+        Assert.True(EngineHost.RunUntil(() => World.Shown(UIName.UIAnnounce), 5));
+        GameObject content = World.Find("UIAnnounce/content");
+        UIWidget image = content.GetComponentsInChildren<UIAnnounceImageItem>().Single().GetComponent<UIWidget>();
+        Transform text = content.GetComponentsInChildren<UIAnnounceTextItem>().Single().transform;
+        Assert.Equal(image.transform.localPosition.y - image.height - 30, text.localPosition.y);
+        UICamera.Click(World.Find("UIAnnounce/top/closeBtn"));
+        AnnounceManager.ReceiveAnnounceData(new WebClient().DownloadString(GameConfig.announceUrl));
     }
 
     [Fact]

@@ -31,6 +31,8 @@ public class StoryTests
             EngineHost.RunUntil(() => !World.Shown(panel), 0.6f);
         }
         Assert.False(World.Shown(panel));
+        // A story level goes back to the chapter map, which loads before the next level opens.
+        if (panel == "UIStory") Assert.True(Until(() => World.Shown(UIName.UIChapter)));
     }
 
     [Fact]
@@ -65,6 +67,11 @@ public class StoryTests
             EngineHost.Run(0.6f);
         }
         Assert.Equal(new[] { "一起去图书馆", "一起去天台" }, Choices.Select(c => c.GetComponentInChildren<UILabel>().text));
+        // Auto-play turned on now leaves the choices waiting; three more clicks turn it off.
+        Click("story/Btns/speedBtn");
+        EngineHost.Run(1.5f);
+        Assert.Equal(2, Choices.Length);
+        for (int i = 0; i < 3; i++) Click("story/Btns/speedBtn");
         UICamera.Click(Choices[1]);
         // Event 2 leads to the rooftop entry (100106), whose CG replaces the background.
         Assert.True(Until(() => Text == "天台的风好舒服，看得见整座城市。"));
@@ -82,8 +89,53 @@ public class StoryTests
 
         Enter(10103);
         Assert.True(Panel().Find("story/Btns/skipBtn").gameObject.activeSelf);
+        // Left at 1.5x: the game and the voice go back to their own speed.
+        Click("story/Btns/speedBtn");
+        Click("story/Btns/speedBtn");
         Click("story/Btns/skipBtn");
         Assert.True(Until(() => World.Shown(UIName.UIChapter) && !World.Shown(UIName.UIStory)));
+        Assert.Equal(1f, Time.timeScale);
+        Assert.Equal(1f, SingletonMono<SoundManager>.Instance.GetComponents<AudioSource>()[2].pitch);
+        EpicPrefs.SetBool("PlayerStoryIsAutoPlayKey", false, false);
+        EpicPrefs.SetFloat("PlayerStoryAutoPlaySpeed", 1f, false);
+    }
+
+    [Fact]
+    public void AnEntrysLineWaitsForItsRolesAndShowsNoBubblesWithoutTheirArt()
+    {
+        // Role 1 steps to the middle at once while role 2 walks in; two bubble places, one bubble.
+        World.ToMainCity();
+        VOStory entry = VOStoryDataCenter.GetTemplateVO(100103);
+        int pos = entry.role1Pos, move = entry.role1MoveType;
+        string bubbles = entry.bubblePos;
+        entry.role1Pos = (int)StoryRolePos.Middle;
+        entry.role1MoveType = (int)StoryRoleMoveType.Insitu;
+        entry.bubblePos = "200,150;300,150";
+        try
+        {
+            Enter(10101);
+            Assert.True(Until(() => Panel().Find("caption/content").GetComponent<UILabel>().text == "第一章 初遇" && !Masked("UIStory")));
+            Click("bg");
+            Assert.True(Until(() => Text.Length > 0 && Text != "春日的午后，樱花在风中飘落。"));
+            Click("bg");
+            Click("bg");
+            EngineHost.Run(0.3f);
+            Assert.Equal("", Text);
+            const string line = "你就是新来的转学生吧？欢迎！";
+            Assert.True(Until(() => Text.Length > 0 && Text != line));
+            Click("bg");
+            Assert.Equal(line, Text);
+            Assert.Empty(Panel().Find("story/bubbleRoot").GetComponentsInChildren<UISprite>().Where(b => b.gameObject.activeInHierarchy));
+            Click("bg");
+            Assert.True(Until(() => Text == "啊，你好！放学后要一起走走吗？"));
+        }
+        finally
+        {
+            entry.role1Pos = pos;
+            entry.role1MoveType = move;
+            entry.bubblePos = bubbles;
+        }
+        PlayToEnd();
     }
 
     [Fact]
