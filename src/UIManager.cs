@@ -422,7 +422,8 @@ public class UIManager : SingletonMono<UIManager>
 				uiPanelBase = (go.AddComponent(panle._Component) as UIPanelBase);
 			}
 		}
-		// A module with no component type opens nothing; the instance goes and a later request loads again.
+		// A module with no component type opens nothing: the instance goes, and a later request
+		// loads it again.
 		if (uiPanelBase == null)
 		{
 			UnityEngine.Debug.LogError("[GameUIManager.OnPrefabLoaded] no panel script for " + name);

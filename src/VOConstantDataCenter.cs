@@ -121,10 +121,15 @@ public class VOConstantDataCenter : StaticDataCenterBase
     /// </summary>
     public static void AddTemplateVO(int id, VOConstant dataVO)
     {
-        // After Clear the index is rebuilt first, as GetTemplateVO does; before any Init it starts empty.
+        // After Clear the index is rebuilt first, as GetTemplateVO does; before any Init it starts
+        // empty.
+        if (dict == null && instance != null)
+        {
+            instance.Init();
+        }
         if (dict == null)
         {
-            if (instance != null) instance.Init(); else dict = new Dictionary<int, VOConstant>();
+            dict = new Dictionary<int, VOConstant>();
         }
         if (!CheckHasID(id))
         {

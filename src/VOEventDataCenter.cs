@@ -122,10 +122,15 @@ public class VOEventDataCenter : StaticDataCenterBase
     /// </summary>
     public static void AddTemplateVO(int id, VOEvent dataVO)
     {
-        // After Clear the index is rebuilt first, as GetTemplateVO does; before any Init it starts empty.
+        // After Clear the index is rebuilt first, as GetTemplateVO does; before any Init it starts
+        // empty.
+        if (dict == null && instance != null)
+        {
+            instance.Init();
+        }
         if (dict == null)
         {
-            if (instance != null) instance.Init(); else dict = new Dictionary<int, VOEvent>();
+            dict = new Dictionary<int, VOEvent>();
         }
         if (!CheckHasID(id))
         {

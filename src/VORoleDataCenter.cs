@@ -121,10 +121,15 @@ public class VORoleDataCenter : StaticDataCenterBase
     /// </summary>
     public static void AddTemplateVO(int id, VORole dataVO)
     {
-        // After Clear the index is rebuilt first, as GetTemplateVO does; before any Init it starts empty.
+        // After Clear the index is rebuilt first, as GetTemplateVO does; before any Init it starts
+        // empty.
+        if (dict == null && instance != null)
+        {
+            instance.Init();
+        }
         if (dict == null)
         {
-            if (instance != null) instance.Init(); else dict = new Dictionary<int, VORole>();
+            dict = new Dictionary<int, VORole>();
         }
         if (!CheckHasID(id))
         {

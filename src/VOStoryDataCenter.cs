@@ -121,10 +121,15 @@ public class VOStoryDataCenter : StaticDataCenterBase
     /// </summary>
     public static void AddTemplateVO(int id, VOStory dataVO)
     {
-        // After Clear the index is rebuilt first, as GetTemplateVO does; before any Init it starts empty.
+        // After Clear the index is rebuilt first, as GetTemplateVO does; before any Init it starts
+        // empty.
+        if (dict == null && instance != null)
+        {
+            instance.Init();
+        }
         if (dict == null)
         {
-            if (instance != null) instance.Init(); else dict = new Dictionary<int, VOStory>();
+            dict = new Dictionary<int, VOStory>();
         }
         if (!CheckHasID(id))
         {
